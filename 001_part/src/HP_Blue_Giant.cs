@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+[RequireComponent(typeof(Collider))]
+public class HP_Blue_Giant : MonoBehaviour
+{
+	public Slider HPFuture;
+	/// <summary>
+	/// Each entry by a giantsword-tagged collider takes 2, so fifty hits empty 100.
+	/// </summary>
+	void OnTriggerEnter(Collider other)
+	{
+		if(other.gameObject.tag == "giantsword"){
+			HPFuture.value -= 2;
+		}
+	}	
+
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+[RequireComponent(typeof(Collider))]
+public class HP_Blue_Master : MonoBehaviour
+{
+	public Slider HPFuture;
+	/// <summary>
+	/// Each entry by a mastersword-tagged collider takes 2, so fifty hits empty 100.
+	/// </summary>
+	void OnTriggerEnter(Collider other)
+	{
+		if(other.gameObject.tag == "mastersword"){
+			HPFuture.value -= 2;
+		}
+	}	
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Takes 2 off HPFuture per trigger entry by a bluelight-tagged collider, so 50 hits empty a slider
+/// that starts at 100.
+/// </summary>
+public class HP_Dragon_Bluelight : MonoBehaviour
+{
+
+     public Slider HPFuture;
+
+    private void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject.tag == "bluelight")
+        {
+            HPFuture.value = HPFuture.value - 2;
+        }
+    }
+}

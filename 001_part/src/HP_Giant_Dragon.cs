@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// A hit from "dragonsword" takes 2 off HPLegend; the int fields are not touched here.
+/// </summary>
+public class HP_Giant_Dragon : MonoBehaviour
+{
+    public Slider HPLegend;
+
+    public int currentHPLegend;
+    public int startingHPLegend = 100;
+    
+
+    private void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject.tag == "dragonsword")
+        {
+            HPLegend.value -= 2;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Takes 2 from the HPLegend bar each time a collider tagged "artoriassword" enters this trigger.
+/// </summary>
+public class HP_Master_Artorias : MonoBehaviour
+{
+	public Slider HPLegend;
+
+	public int currentHPLegend;
+	public int startingHPLegend = 100;
+
+
+	void OnTriggerEnter (Collider other)
+
+	{
+		if (other.gameObject.tag == "artoriassword")
+		{  
+			HPLegend.value -= 2;   
+		}
+	} 
+
+}

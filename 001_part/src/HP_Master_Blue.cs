@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Takes 2 from the HPLegend bar each time a collider tagged "blueblade" enters this trigger.
+/// </summary>
+public class HP_Master_Blue : MonoBehaviour
+{
+	public Slider HPLegend;
+
+	public int currentHPLegend;
+	public int startingHPLegend = 100;
+
+
+	void OnTriggerEnter (Collider other)
+
+	{
+		if (other.gameObject.tag == "blueblade")
+		{  
+			HPLegend.value -= 2;   
+		}
+	} 
+
+}

@@ -1,0 +1,138 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.AI;
+using UnityEngine.UI;
+ 
+/// <summary>
+/// Each frame this plays the attack state if any of the thirteen heroes is within 5 units, then
+/// checks both health sliders.
+/// </summary>
+public class alice_attack : MonoBehaviour {
+	public Slider HPFuture;
+	public Slider HPLegend;
+
+	// Variables for health
+	public int startingHPFuture = 100;
+	public int currentHPFuture;
+	public int startingHPLegend = 100;
+	public int currentHPLegend;
+
+	// Variables Hero Kims
+	public Transform akai;
+	public Transform alucard;
+	public Transform argus;
+	public Transform eudora;
+	public Transform fanny;
+	public Transform gusion;
+	public Transform hayabusa;	
+	public Transform karina;
+	public Transform moskov;
+	public Transform saber;
+	public Transform sun;
+	public Transform tigreal;	
+	public Transform zilong;
+	/// <summary>
+	/// Static, so every alice_attack shares one Animator, taken from whichever instance ran Start
+	/// last.
+	/// </summary>
+	private static Animator anim;
+	//Sound Variable
+	public AudioSource soundTarget;
+	public AudioClip clipTarget;
+	AudioSource[] allAudioSources;
+	void StopAllAudio() {
+		allAudioSources = FindObjectsOfType (typeof(AudioSource)) as AudioSource[];
+		foreach (AudioSource audioS in allAudioSources) {
+			audioS.Stop ();
+		}
+	}
+	/// <summary>
+	/// Volume is left at 0, so the looping clip is silent until the caller raises it.
+	/// </summary>
+	void playSound (string clipString)
+	{
+		clipTarget = (AudioClip)Resources.Load(clipString);
+		soundTarget.clip = clipTarget;
+		soundTarget.loop = true;
+		soundTarget.playOnAwake = false;
+		soundTarget.volume = 0f;
+		soundTarget.Play ();
+	}
+
+	void Awake () 
+	{
+		
+		currentHPLegend = startingHPLegend;
+		currentHPFuture = startingHPFuture;
+	}
+
+	// Use this for initialization
+	void Start ()
+	{
+		// Replaces any AudioSource set in the Inspector with a new silent one on this object.
+		soundTarget = gameObject.AddComponent<AudioSource>();
+		soundTarget.volume = 0f;
+		anim = GetComponent<Animator>();
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		// Every hero Transform must be assigned. A null one throws here, and the health checks
+		// below are skipped that frame.
+		if (Vector3.Distance (akai.position, transform.position) < 5) {
+			anim.Play ("atcalice");
+		}
+		if (Vector3.Distance (alucard.position, transform.position) < 5) {
+			anim.Play ("atcalice");
+		}
+		if (Vector3.Distance (argus.position, transform.position) < 5) {
+			anim.Play ("atcalice");
+		}
+		if (Vector3.Distance (eudora.position, transform.position) < 5) {
+			anim.Play ("atcalice");
+		}
+		if (Vector3.Distance (fanny.position, transform.position) < 5) {
+			anim.Play ("atcalice");
+		}
+		if (Vector3.Distance (gusion.position, transform.position) < 5) {
+			anim.Play ("atcalice");
+		}
+		if (Vector3.Distance (hayabusa.position, transform.position) < 5) {
+			anim.Play ("atcalice");
+		}
+		if (Vector3.Distance (karina.position, transform.position) < 5) {
+			anim.Play ("atcalice");
+		}
+		if (Vector3.Distance (moskov.position, transform.position) < 5) {
+			anim.Play ("atcalice");
+		}
+		if (Vector3.Distance (saber.position, transform.position) < 5) {
+			anim.Play ("atcalice");
+		}
+		if (Vector3.Distance (sun.position, transform.position) < 5) {
+			anim.Play ("atcalice");
+		}
+		if (Vector3.Distance (tigreal.position, transform.position) < 5) {
+			anim.Play ("atcalice");
+		}
+		if (Vector3.Distance (zilong.position, transform.position) < 5) {
+			anim.Play ("atcalice");
+		}
+		// Destroy takes effect at the end of the frame, so the victory check below still runs
+		// once.
+		if (HPLegend.value <= 0) 
+		{
+			soundTarget.volume = 0f;
+			Destroy(this.gameObject);
+		}
+		if (HPFuture.value <= 0) 
+		{
+			playSound ("sounds/win");
+			soundTarget.volume = 1f;
+			anim.Play ("winalice");
+		}
+
+	}
+
+}

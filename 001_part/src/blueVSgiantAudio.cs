@@ -1,0 +1,53 @@
+using UnityEngine;
+
+public class blueVSgiantAudio : MonoBehaviour {
+
+	public Transform giant;
+
+	public AudioSource soundTarget;
+	public AudioClip clipTarget;
+	AudioSource[] allAudioSources;
+	void StopAllAudio()
+	{
+		allAudioSources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+		foreach (AudioSource audioS in allAudioSources)
+		{
+			audioS.Stop();
+		}
+	}
+	void playSound(string url)
+	{
+		clipTarget = (AudioClip)Resources.Load(url);
+		soundTarget.clip = clipTarget;
+		soundTarget.loop = true;
+		soundTarget.playOnAwake = false;
+		soundTarget.volume = 0f;
+		soundTarget.Play ();
+	}
+
+	void Start()
+	{
+
+		soundTarget = gameObject.AddComponent<AudioSource>();
+		soundTarget.volume = 0f;
+	}
+	/// <summary>
+	/// At 3 units or less, neither branch runs and the music is left unchanged.
+	/// </summary>
+	void Update(){
+		if (Vector3.Distance (giant.position, transform.position) > 3f)
+		{
+
+			playSound("sounds/fight3");
+			soundTarget.volume = 1f;
+
+		}
+		// Beyond 3.5 both branches run and this one leaves the volume at 0. So at 3.2 fight3 is
+		// heard, and at 4 it is silent.
+		if (Vector3.Distance (giant.position, transform.position) > 3.5)
+		{
+			playSound("sounds/fight3");
+			soundTarget.volume = 0f;
+		}
+	}
+}

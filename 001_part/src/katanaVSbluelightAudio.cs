@@ -1,0 +1,54 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Fight music tied to the distance from one opponent.
+/// </summary>
+public class katanaVSbluelightAudio : MonoBehaviour
+{
+	public Transform bluelight;
+	
+	public AudioSource soundTarget;
+	public AudioClip clipTarget;
+	
+	AudioSource[] allAudioSources;
+	void StopAllAudio( ){
+		allAudioSources = FindObjectsOfType( typeof(AudioSource) ) as AudioSource[];
+		foreach (AudioSource audioS in allAudioSources)
+		{
+			audioS.Stop();
+		}
+	}
+	void playSound(string dest) {
+		clipTarget = (AudioClip)Resources.Load(dest);
+		soundTarget.clip = clipTarget;
+		soundTarget.loop = true;
+		soundTarget.playOnAwake = false;
+		soundTarget.volume = 0f;
+		soundTarget.Play();
+	}
+	
+	// Use this for initialization
+	void Start ()
+	{
+		soundTarget = gameObject.AddComponent<AudioSource>();
+		soundTarget.volume = 0f;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Audible only between 3 and 3.5 units; the restart each frame keeps the clip at its
+		// start.
+		if (Vector3.Distance(bluelight.position, transform.position) > 3)
+		{
+			playSound("sounds/fight4");
+			soundTarget.volume = 1f;
+		}
+		// Beyond 3.5 this later branch runs too and sets the volume back to 0.
+		if (Vector3.Distance(bluelight.position, transform.position) > 3.5)
+		{
+			playSound("sounds/fight4");
+			soundTarget.volume = 0f;
+		}
+	}
+}

@@ -1,0 +1,56 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Turns toward the opponent and plays music by distance.
+/// </summary>
+public class katanaVSgiantAudio : MonoBehaviour
+{
+	public Transform giant;
+	
+	public AudioSource soundTarget;
+	public AudioClip clipTarget;
+	
+	AudioSource[] allAudioSources;
+	void StopAllAudio( ){
+		allAudioSources = FindObjectsOfType( typeof(AudioSource) ) as AudioSource[];
+		foreach (AudioSource audioS in allAudioSources)
+		{
+			audioS.Stop();
+		}
+	}
+	//play sounds
+	void playSound(string ss) {
+		clipTarget = (AudioClip)Resources.Load(ss);
+		soundTarget.clip = clipTarget;
+		soundTarget.loop = true;
+		soundTarget.playOnAwake = false;
+		// Unlike its sibling classes, the volume is not changed here, so it stays at its current
+		// value.
+		soundTarget.Play();
+	}
+	
+	// Use this for initialization
+	void Start ()
+	{
+		// A new AudioSource defaults to full volume, so music is heard until the first time the
+		// distance passes 3.5.
+		soundTarget = gameObject.AddComponent<AudioSource>();	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+      	// Keeps this object's forward axis aimed at the opponent every frame.
+      	transform.LookAt(giant);
+		if (Vector3.Distance(giant.position, transform.position) > 3)
+		{
+			playSound("sounds/fight3");
+		}
+		// Beyond 3.5 the volume is zeroed, and nothing here raises it again afterwards.
+		if (Vector3.Distance(giant.position, transform.position) > 3.5)
+		{
+			playSound("sounds/fight3");
+			soundTarget.volume = 0f;
+		}
+	}
+}
