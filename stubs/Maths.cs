@@ -17,7 +17,7 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public float magnitude
+        internal float magnitude
         {
             get { return (float)Math.Sqrt(Dot(this, this)); }
         }
@@ -64,11 +64,6 @@ namespace UnityEngine
         internal Vector3 normalized
         {
             get { return this * (1f / magnitude); }
-        }
-
-        public override string ToString()
-        {
-            return $"({x:0.00}, {y:0.00}, {z:0.00})";
         }
     }
 

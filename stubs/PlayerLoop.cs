@@ -159,6 +159,7 @@ namespace UnityEngine
             foreach (Component component in components)
             {
                 component.destroyed = true;
+                (component as AudioSource)?.Stop();
                 if (component is MonoBehaviour script)
                 {
                     scripts.Remove(script);

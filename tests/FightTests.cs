@@ -56,9 +56,11 @@ public class FightTests : Stage
     {
         (GameObject dragonCard, GameObject blackCard) = DragonAgainstBlack();
         Frame();
+        AudioSource blackMusic = blackCard.GetComponent<attack_of_black>().soundTarget;
         blackCard.GetComponent<attack_of_black>().HPFuture.value = 0f;
         Frame();
         Assert.DoesNotContain(blackCard, PlayerLoop.gameObjects);
+        Assert.False(blackMusic.isPlaying);
         AudioSource music = dragonCard.GetComponent<attack_of_dragon>().soundTarget;
         Assert.Equal("win", music.clip.name);
         Assert.True(music.loop && music.isPlaying);
