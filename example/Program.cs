@@ -126,11 +126,15 @@ public static class Program
 
     /// <summary>
     /// While its card plays the attack state, the sword strikes into the other card on a strike
-    /// frame and is back beside its card on the others.
+    /// frame and is back beside its card on the others; a card that is gone leaves its sword.
     /// </summary>
     static void Swing(GameObject sword, GameObject card, GameObject enemy, bool strike)
     {
-        bool attacking = InPlay(card) && State(card).StartsWith("atc");
+        if (!InPlay(card))
+        {
+            return;
+        }
+        bool attacking = State(card).StartsWith("atc");
         sword.transform.position = attacking && strike
             ? enemy.transform.position
             : card.transform.position + new Vector3(0f, 0f, 1.5f);

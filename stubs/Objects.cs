@@ -12,6 +12,31 @@ namespace UnityEngine
         internal bool destroyed;
 
         /// <summary>
+        /// A destroyed object compares equal to null, as in Unity; Equals stays reference equality.
+        /// </summary>
+        public static bool operator ==(Object a, Object b)
+        {
+            bool aGone = (object)a == null || a.destroyed;
+            bool bGone = (object)b == null || b.destroyed;
+            return aGone || bGone ? aGone && bGone : ReferenceEquals(a, b);
+        }
+
+        public static bool operator !=(Object a, Object b)
+        {
+            return !(a == b);
+        }
+
+        public override bool Equals(object other)
+        {
+            return base.Equals(other);
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+
+        /// <summary>
         /// Takes effect at the end of the frame.
         /// </summary>
         public static void Destroy(Object obj)
@@ -93,10 +118,33 @@ namespace UnityEngine
         internal bool enabledCalled;
     }
 
+    /// <summary>
+    /// Its position and rotation can't be read or set once its object is destroyed.
+    /// </summary>
     public class Transform : Component
     {
-        public Vector3 position;
-        public Quaternion rotation = Quaternion.identity;
+        Vector3 place;
+        Quaternion turn = Quaternion.identity;
+
+        public Vector3 position
+        {
+            get { Alive(); return place; }
+            set { Alive(); place = value; }
+        }
+
+        public Quaternion rotation
+        {
+            get { Alive(); return turn; }
+            set { Alive(); turn = value; }
+        }
+
+        void Alive()
+        {
+            if (destroyed)
+            {
+                throw new MissingReferenceException($"The object of type 'Transform' of {gameObject.name} has been destroyed but you are still trying to access it.");
+            }
+        }
 
         public void LookAt(Transform target)
         {
@@ -144,11 +192,17 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
 
         /// <summary>
+        /// The seconds played since the last Play: PlayerLoop adds each frame's time while it plays.
+        /// </summary>
+        public float time { get; internal set; }
+
+        /// <summary>
         /// Starts the clip again from its beginning.
         /// </summary>
         public void Play()
         {
             isPlaying = true;
+            time = 0f;
         }
 
         public void Stop()
@@ -173,6 +227,13 @@ namespace UnityEngine
         public void SetTrigger(string name)
         {
             triggers.Add(name);
+        }
+    }
+
+    public class MissingReferenceException : Exception
+    {
+        public MissingReferenceException(string message) : base(message)
+        {
         }
     }
 

@@ -24,7 +24,8 @@ namespace UnityEngine
 
         /// <summary>
         /// One frame: scripts added since the last frame get Awake, OnEnable, then Start; then
-        /// Update on every script, trigger entries, LateUpdate, and the Destroys of the frame.
+        /// Update on every script, trigger entries, LateUpdate, the time of the playing AudioSources,
+        /// and the Destroys of the frame.
         /// </summary>
         public static void RunFrame(float deltaTime)
         {
@@ -51,6 +52,10 @@ namespace UnityEngine
             foreach (MonoBehaviour script in running)
             {
                 Call(script, "LateUpdate");
+            }
+            foreach (AudioSource source in objects.SelectMany(o => o.components).OfType<AudioSource>().Where(a => a.isPlaying))
+            {
+                source.time += deltaTime;
             }
             foreach (Object obj in toDestroy.ToList())
             {

@@ -122,18 +122,20 @@ namespace UnityEngine
 
     public static class Resources
     {
+        static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
+
         /// <summary>
         /// An AudioClip named after the file when Resources/path.wav lies beside the running
-        /// program, else null.
+        /// program, else null; a path loaded before gives the same clip.
         /// </summary>
         public static Object Load(string path)
         {
             string file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".wav");
-            if (!File.Exists(file))
+            if (!loaded.ContainsKey(path) && File.Exists(file))
             {
-                return null;
+                loaded[path] = new AudioClip { name = Path.GetFileNameWithoutExtension(file) };
             }
-            return new AudioClip { name = Path.GetFileNameWithoutExtension(file) };
+            return loaded.GetValueOrDefault(path);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -24,6 +25,46 @@ public class FightTests : Stage
         Place(enemy, range - 0.01f);
         Frame();
         Assert.Equal(state, card.GetComponent<Animator>().state);
+    }
+
+    /// <summary>
+    /// The attack scripts with the two bars: after a card that they fight is gone, an empty enemy
+    /// bar still brings the win, and the win music plays on without starting again.
+    /// </summary>
+    public static TheoryData<Type> Fighters()
+    {
+        return new TheoryData<Type>(typeof(attack_of_dragon).Assembly.GetTypes()
+            .Where(t => t.GetField("HPFuture") != null && t.GetField("soundTarget") != null));
+    }
+
+    [Theory]
+    [MemberData(nameof(Fighters))]
+    public void AfterACardIsGoneTheWinStillPlaysAndGoesOn(Type attack)
+    {
+        (GameObject card, Component script) = Fighter(attack);
+        Frame();
+        Slider future = (Slider)attack.GetField("HPFuture").GetValue(script);
+        future.value = 0f;
+        Frame();
+        bool futureIsOwn = !PlayerLoop.gameObjects.Contains(card);
+
+        PlayerLoop.Clear();
+        (card, script) = Fighter(attack);
+        Frame();
+        Transform gone = attack.GetFields().Where(f => f.FieldType == typeof(Transform))
+            .Select(f => (Transform)f.GetValue(script)).Last();
+        UnityEngine.Object.Destroy(gone.gameObject);
+        Frame();
+        ((Slider)attack.GetField(futureIsOwn ? "HPLegend" : "HPFuture").GetValue(script)).value = 0f;
+        for (int i = 0; i < 4; i++)
+        {
+            Frame();
+        }
+        AudioSource music = (AudioSource)attack.GetField("soundTarget").GetValue(script);
+        Assert.Matches("^(win|wait)", card.GetComponent<Animator>().state);
+        Assert.Equal("win", music.clip.name);
+        Assert.True(music.isPlaying && music.volume == 1f);
+        Assert.Equal(0.4f, music.time, 3);
     }
 
     [Fact]
@@ -90,21 +131,52 @@ public class FightTests : Stage
         Assert.Equal(1f, music.volume);
     }
 
-    [Fact]
-    public void VsMusicIsFullOnlyBetweenThreeAndThreeAndAHalfUnits()
+    [Theory]
+    [InlineData(typeof(dragonVSblackAudio), "black", "fight")]
+    [InlineData(typeof(katanaVSgiantAudio), "giant", "fight3")]
+    public void VsMusicIsFullOnlyBetweenThreeAndThreeAndAHalfUnits(Type vs, string enemyField, string clip)
     {
-        dragonVSblackAudio audio = new GameObject("dragon").AddComponent<dragonVSblackAudio>();
-        GameObject blackCard = Card("black", 3.2f);
-        audio.black = blackCard.transform;
+        Component audio = Add(new GameObject("card"), vs);
+        GameObject enemy = Card(enemyField, 3.2f);
+        Set(audio, enemyField, enemy.transform);
 
         Frame();
-        Assert.Equal("fight", audio.soundTarget.clip.name);
-        Assert.True(audio.soundTarget.loop && audio.soundTarget.isPlaying);
-        Assert.Equal(1f, audio.soundTarget.volume);
+        AudioSource music = (AudioSource)vs.GetField("soundTarget").GetValue(audio);
+        Assert.Equal(clip, music.clip.name);
+        Assert.True(music.loop && music.isPlaying);
+        Assert.Equal(1f, music.volume);
 
-        Place(blackCard, 4f);
+        Place(enemy, 4f);
         Frame();
-        Assert.Equal(0f, audio.soundTarget.volume);
+        Assert.Equal(0f, music.volume);
+
+        Place(enemy, 3.2f);
+        Frame();
+        Assert.Equal(1f, music.volume);
+    }
+
+    /// <summary>
+    /// The scripts that play fight music by distance, every card off the table: the clip started
+    /// in the first frame is not started again in the next ones.
+    /// </summary>
+    public static TheoryData<Type> MusicScripts()
+    {
+        return new TheoryData<Type>(typeof(attack_of_dragon).Assembly.GetTypes()
+            .Where(t => t.Name.StartsWith("attack_of_") || t.Name.Contains("VS") || t.Name.StartsWith("sound_")));
+    }
+
+    [Theory]
+    [MemberData(nameof(MusicScripts))]
+    public void FightMusicPlaysOnWithoutStartingAgain(Type script)
+    {
+        Component music = Fighter(script).Item2;
+        for (int i = 0; i < 3; i++)
+        {
+            Frame();
+        }
+        AudioSource source = (AudioSource)script.GetField("soundTarget").GetValue(music);
+        Assert.True(source.isPlaying);
+        Assert.Equal(0.3f, source.time, 3);
     }
 
     [Fact]
@@ -122,6 +194,31 @@ public class FightTests : Stage
         Place(music.zhask.gameObject, 6f);
         Frame();
         Assert.Equal(0f, music.soundTarget.volume);
+
+        UnityEngine.Object.Destroy(music.alice.gameObject);
+        Frame();
+        Place(music.zhask.gameObject, 5.2f);
+        Frame();
+        Assert.Equal(1f, music.soundTarget.volume);
+    }
+
+    /// <summary>
+    /// A card with the script, its two bars full (where it has them) and every card it fights off
+    /// the table.
+    /// </summary>
+    static (GameObject, Component) Fighter(Type script)
+    {
+        GameObject card = Card("card", 0f);
+        Component component = Add(card, script);
+        foreach (string bar in new[] { "HPFuture", "HPLegend" })
+        {
+            if (script.GetField(bar) != null)
+            {
+                Set(component, bar, Bar(bar));
+            }
+        }
+        LayOffTable(component);
+        return (card, component);
     }
 
     /// <summary>

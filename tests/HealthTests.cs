@@ -43,6 +43,29 @@ public class HealthTests : Stage
     }
 
     [Fact]
+    public void HpBlueBlackPlaysTheDeathWhenFiftyHitsEmptyItsBar()
+    {
+        GameObject card = Card("black", 0f);
+        card.tag = "blacksword";
+        HP_Blue_Black hp = card.AddComponent<HP_Blue_Black>();
+        hp.HPFuture = Bar("bar");
+        GameObject sword = Card("sword", 5f);
+        sword.tag = "blacksword";
+        Frame();
+
+        for (int hit = 1; hit <= 50; hit++)
+        {
+            Assert.Null(card.GetComponent<Animator>().state);
+            Place(sword, 0.5f);
+            Frame();
+            Place(sword, 5f);
+            Frame();
+        }
+        Assert.Equal(0f, hp.HPFuture.value);
+        Assert.Equal("deadblack", card.GetComponent<Animator>().state);
+    }
+
+    [Fact]
     public void BlueHealthDropsWithItsBarAndDiesOnceAtZero()
     {
         GameObject card = Card("blue", 0f);

@@ -12,6 +12,10 @@ public class HP_Blue_Black : MonoBehaviour
 
 	private static Animator anim;
 
+	void Start(){
+		anim = GetComponent<Animator>();
+	}
+
 	/// <summary>
 	/// Each entry by a blacksword-tagged collider takes 2, so fifty hits empty a bar of 100.
 	/// </summary>
@@ -19,6 +23,7 @@ public class HP_Blue_Black : MonoBehaviour
 	{
 		if(other.gameObject.tag == "blacksword"){
 			HPFuture.value -= 2;
+			currentHPFuture -= 2;
 		}
 	}	
 	void Update(){

@@ -52,6 +52,11 @@ public class alice_attack : MonoBehaviour {
 	void playSound (string clipString)
 	{
 		clipTarget = (AudioClip)Resources.Load(clipString);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+		{
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -78,45 +83,45 @@ public class alice_attack : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		// Every hero Transform must be assigned. A null one throws here, and the health checks
-		// below are skipped that frame.
-		if (Vector3.Distance (akai.position, transform.position) < 5) {
+		// Every hero Transform must be assigned; one whose card is gone is skipped, and the health
+		// checks below still run.
+		if (akai != null && Vector3.Distance (akai.position, transform.position) < 5) {
 			anim.Play ("atcalice");
 		}
-		if (Vector3.Distance (alucard.position, transform.position) < 5) {
+		if (alucard != null && Vector3.Distance (alucard.position, transform.position) < 5) {
 			anim.Play ("atcalice");
 		}
-		if (Vector3.Distance (argus.position, transform.position) < 5) {
+		if (argus != null && Vector3.Distance (argus.position, transform.position) < 5) {
 			anim.Play ("atcalice");
 		}
-		if (Vector3.Distance (eudora.position, transform.position) < 5) {
+		if (eudora != null && Vector3.Distance (eudora.position, transform.position) < 5) {
 			anim.Play ("atcalice");
 		}
-		if (Vector3.Distance (fanny.position, transform.position) < 5) {
+		if (fanny != null && Vector3.Distance (fanny.position, transform.position) < 5) {
 			anim.Play ("atcalice");
 		}
-		if (Vector3.Distance (gusion.position, transform.position) < 5) {
+		if (gusion != null && Vector3.Distance (gusion.position, transform.position) < 5) {
 			anim.Play ("atcalice");
 		}
-		if (Vector3.Distance (hayabusa.position, transform.position) < 5) {
+		if (hayabusa != null && Vector3.Distance (hayabusa.position, transform.position) < 5) {
 			anim.Play ("atcalice");
 		}
-		if (Vector3.Distance (karina.position, transform.position) < 5) {
+		if (karina != null && Vector3.Distance (karina.position, transform.position) < 5) {
 			anim.Play ("atcalice");
 		}
-		if (Vector3.Distance (moskov.position, transform.position) < 5) {
+		if (moskov != null && Vector3.Distance (moskov.position, transform.position) < 5) {
 			anim.Play ("atcalice");
 		}
-		if (Vector3.Distance (saber.position, transform.position) < 5) {
+		if (saber != null && Vector3.Distance (saber.position, transform.position) < 5) {
 			anim.Play ("atcalice");
 		}
-		if (Vector3.Distance (sun.position, transform.position) < 5) {
+		if (sun != null && Vector3.Distance (sun.position, transform.position) < 5) {
 			anim.Play ("atcalice");
 		}
-		if (Vector3.Distance (tigreal.position, transform.position) < 5) {
+		if (tigreal != null && Vector3.Distance (tigreal.position, transform.position) < 5) {
 			anim.Play ("atcalice");
 		}
-		if (Vector3.Distance (zilong.position, transform.position) < 5) {
+		if (zilong != null && Vector3.Distance (zilong.position, transform.position) < 5) {
 			anim.Play ("atcalice");
 		}
 		// Destroy takes effect at the end of the frame, so the victory check below still runs

@@ -48,6 +48,11 @@ public class alucard_attack : MonoBehaviour
     void playSound(string clip)
     {
         clipTarget = Resources.Load(clip) as AudioClip;
+        // A clip already playing goes on.
+        if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -73,56 +78,56 @@ public class alucard_attack : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Needs all thirteen Transforms assigned, or Update throws each frame.
-        if (Vector3.Distance(alice.position, transform.position) < 5)
+        // Needs all thirteen Transforms assigned; one whose card is gone is skipped.
+        if (alice != null && Vector3.Distance(alice.position, transform.position) < 5)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(balmond.position, transform.position) < 5)
+        if (balmond != null && Vector3.Distance(balmond.position, transform.position) < 5)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(estes.position, transform.position) < 5)
+        if (estes != null && Vector3.Distance(estes.position, transform.position) < 5)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(franco.position, transform.position) < 5)
+        if (franco != null && Vector3.Distance(franco.position, transform.position) < 5)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(gord.position, transform.position) < 5)
+        if (gord != null && Vector3.Distance(gord.position, transform.position) < 5)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(hylos.position, transform.position) < 5)
+        if (hylos != null && Vector3.Distance(hylos.position, transform.position) < 5)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(lapulapu.position, transform.position) < 5)
+        if (lapulapu != null && Vector3.Distance(lapulapu.position, transform.position) < 5)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(martis.position, transform.position) < 5)
+        if (martis != null && Vector3.Distance(martis.position, transform.position) < 5)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(minotaur.position, transform.position) < 5)
+        if (minotaur != null && Vector3.Distance(minotaur.position, transform.position) < 5)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(rafaela.position, transform.position) < 5)
+        if (rafaela != null && Vector3.Distance(rafaela.position, transform.position) < 5)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(valir.position, transform.position) < 5)
+        if (valir != null && Vector3.Distance(valir.position, transform.position) < 5)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(yisunshin.position, transform.position) < 5)
+        if (yisunshin != null && Vector3.Distance(yisunshin.position, transform.position) < 5)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(zhask.position, transform.position) < 5)
+        if (zhask != null && Vector3.Distance(zhask.position, transform.position) < 5)
         {
             anim.Play("atcblack");
         }
@@ -134,7 +139,7 @@ public class alucard_attack : MonoBehaviour
         }
         if (HPLegend.value <= 0f)
         {
-            // Repeats every frame while HPLegend stays empty, restarting the win music each time.
+            // Repeats every frame while HPLegend stays empty; the win music, once started, goes on.
             playSound("sounds/win");
             soundTarget.volume = 1f;
             anim.Play("winblack");

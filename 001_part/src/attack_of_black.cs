@@ -39,6 +39,11 @@ public class attack_of_black : MonoBehaviour
     void playSound(string clip)
     {
         clipTarget = Resources.Load(clip) as AudioClip;
+        // A clip already playing goes on, and the win music, once started, is kept.
+        if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win"))
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -64,94 +69,93 @@ public class attack_of_black : MonoBehaviour
     void Update()
     {
         // Exactly 3 units passes neither check, so nothing happens at that distance.
-        if (Vector3.Distance(dragon.position, transform.position) < 3)
+        if (dragon != null && Vector3.Distance(dragon.position, transform.position) < 3)
         {
             anim.Play("atcblack");
         }
-        // Any one opponent past 3 units restarts "fight" from the start this frame, and up to ten
-        // restarts can happen in one frame.
-        if (Vector3.Distance(dragon.position, transform.position) > 3)
+        // Any one opponent past 3 units keeps "fight" playing; playSound does not restart it.
+        if (dragon != null && Vector3.Distance(dragon.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1f;
         }
-        if (Vector3.Distance(artorias.position, transform.position) < 3)
+        if (artorias != null && Vector3.Distance(artorias.position, transform.position) < 3)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(artorias.position, transform.position) > 3)
+        if (artorias != null && Vector3.Distance(artorias.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1f;
         }
-        if (Vector3.Distance(blue.position, transform.position) < 3)
+        if (blue != null && Vector3.Distance(blue.position, transform.position) < 3)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(blue.position, transform.position) > 3)
+        if (blue != null && Vector3.Distance(blue.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1f;
         }
-        if (Vector3.Distance(dwarf.position, transform.position) < 3)
+        if (dwarf != null && Vector3.Distance(dwarf.position, transform.position) < 3)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(dwarf.position, transform.position) > 3)
+        if (dwarf != null && Vector3.Distance(dwarf.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1f;
         }
-        if (Vector3.Distance(katana.position, transform.position) < 3)
+        if (katana != null && Vector3.Distance(katana.position, transform.position) < 3)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(katana.position, transform.position) > 3)
+        if (katana != null && Vector3.Distance(katana.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1f;
         }
-        if (Vector3.Distance(devil.position, transform.position) < 3)
+        if (devil != null && Vector3.Distance(devil.position, transform.position) < 3)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(devil.position, transform.position) > 3)
+        if (devil != null && Vector3.Distance(devil.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1f;
         }
-        if (Vector3.Distance(hell.position, transform.position) < 3)
+        if (hell != null && Vector3.Distance(hell.position, transform.position) < 3)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(hell.position, transform.position) > 3)
+        if (hell != null && Vector3.Distance(hell.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1f;
         }
-        if (Vector3.Distance(mohawk.position, transform.position) < 3)
+        if (mohawk != null && Vector3.Distance(mohawk.position, transform.position) < 3)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(mohawk.position, transform.position) > 3)
+        if (mohawk != null && Vector3.Distance(mohawk.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1f;
         }
-        if (Vector3.Distance(ninja.position, transform.position) < 3)
+        if (ninja != null && Vector3.Distance(ninja.position, transform.position) < 3)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(ninja.position, transform.position) > 3)
+        if (ninja != null && Vector3.Distance(ninja.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1f;
         }
-        if (Vector3.Distance(ogre.position, transform.position) < 3)
+        if (ogre != null && Vector3.Distance(ogre.position, transform.position) < 3)
         {
             anim.Play("atcblack");
         }
-        if (Vector3.Distance(ogre.position, transform.position) > 3)
+        if (ogre != null && Vector3.Distance(ogre.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1f;

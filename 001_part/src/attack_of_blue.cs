@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Sits on the fighter. All ten opponent transforms are checked every frame, so each must be
-/// assigned in the inspector or Update throws.
+/// assigned in the inspector; a card that is gone is skipped.
 /// </summary>
 public class attack_of_blue : MonoBehaviour {
 
@@ -39,12 +39,17 @@ public class attack_of_blue : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Reloads the clip and restarts it from the beginning at volume 0, so callers must raise the
+	/// Starts the clip from the beginning at volume 0 unless it already plays, so callers must raise the
 	/// volume after this call.
 	/// </summary>
 	void playSound(string url)
 	{
 		clipTarget = (AudioClip)Resources.Load(url);
+		// A clip already playing goes on, and the win music, once started, is kept.
+		if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win"))
+		{
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -75,96 +80,96 @@ public class attack_of_blue : MonoBehaviour {
 	/// At exactly 3 units, neither branch of a pair runs.
 	/// </summary>
 	void Update(){
-		if (Vector3.Distance (black.position, transform.position) < 3)
+		if (black != null && Vector3.Distance (black.position, transform.position) < 3)
 		{
 			anim.Play("atcblue");
 		}
-		// Runs every frame while apart, restarting fight2 each time. The volume line must follow
+		// Runs every frame while apart; fight2 starts once and goes on. The volume line must follow
 		// playSound, which zeroes it.
-		if (Vector3.Distance (black.position, transform.position) > 3)
+		if (black != null && Vector3.Distance (black.position, transform.position) > 3)
 		{
 
 			playSound("sounds/fight2");
 			soundTarget.volume = 1f;
 
 		}
-		if (Vector3.Distance (bluelight.position, transform.position) < 3)
+		if (bluelight != null && Vector3.Distance (bluelight.position, transform.position) < 3)
 		{
 			anim.Play("atcblue");
 		}
-		if (Vector3.Distance (bluelight.position, transform.position) > 3)
+		if (bluelight != null && Vector3.Distance (bluelight.position, transform.position) > 3)
 		{
 			playSound("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (giant.position, transform.position) < 3)
+		if (giant != null && Vector3.Distance (giant.position, transform.position) < 3)
 		{
 			anim.Play("atcblue");
 		}
-		if (Vector3.Distance (giant.position, transform.position) > 3)
+		if (giant != null && Vector3.Distance (giant.position, transform.position) > 3)
 		{
 			playSound("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (heavy.position, transform.position) < 3)
+		if (heavy != null && Vector3.Distance (heavy.position, transform.position) < 3)
 		{
 			anim.Play("atcblue");
 		}
-		if (Vector3.Distance (heavy.position, transform.position) > 3)
+		if (heavy != null && Vector3.Distance (heavy.position, transform.position) > 3)
 		{
 			playSound("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (master.position, transform.position) < 3)
+		if (master != null && Vector3.Distance (master.position, transform.position) < 3)
 		{
 			anim.Play("atcblue");
 		}
-		if (Vector3.Distance (master.position, transform.position) > 3)
+		if (master != null && Vector3.Distance (master.position, transform.position) > 3)
 		{
 			playSound("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (divine.position, transform.position) < 3)
+		if (divine != null && Vector3.Distance (divine.position, transform.position) < 3)
 		{
 			anim.Play("atcblue");
 		}
-		if (Vector3.Distance (divine.position, transform.position) > 3)
+		if (divine != null && Vector3.Distance (divine.position, transform.position) > 3)
 		{
 			playSound("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (zhong.position, transform.position) < 3)
+		if (zhong != null && Vector3.Distance (zhong.position, transform.position) < 3)
 		{
 			anim.Play("atcblue");
 		}
-		if (Vector3.Distance (zhong.position, transform.position) > 3)
+		if (zhong != null && Vector3.Distance (zhong.position, transform.position) > 3)
 		{
 			playSound("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (jalrevo.position, transform.position) < 3)
+		if (jalrevo != null && Vector3.Distance (jalrevo.position, transform.position) < 3)
 		{
 			anim.Play("atcblue");
 		}
-		if (Vector3.Distance (jalrevo.position, transform.position) > 3)
+		if (jalrevo != null && Vector3.Distance (jalrevo.position, transform.position) > 3)
 		{
 			playSound("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (firesword.position, transform.position) < 3)
+		if (firesword != null && Vector3.Distance (firesword.position, transform.position) < 3)
 		{
 			anim.Play("atcblue");
 		}
-		if (Vector3.Distance (firesword.position, transform.position) > 3)
+		if (firesword != null && Vector3.Distance (firesword.position, transform.position) > 3)
 		{
 			playSound("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (sattan.position, transform.position) < 3)
+		if (sattan != null && Vector3.Distance (sattan.position, transform.position) < 3)
 		{
 			anim.Play("atcblue");
 		}
-		if (Vector3.Distance (sattan.position, transform.position) > 3)
+		if (sattan != null && Vector3.Distance (sattan.position, transform.position) > 3)
 		{
 			playSound("sounds/fight2");
 			soundTarget.volume = 1f;

@@ -37,10 +37,14 @@ public class attack_of_bluelight : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Leaves the volume at 0, so each caller sets the loudness after this returns.
+	/// Starts the clip at volume 0 unless it already plays, so each caller sets the loudness after.
 	/// </summary>
 	void playSound(string name){
 		clipTarget = (AudioClip) Resources.Load (name);
+		// A clip already playing goes on, and the win music, once started, is kept.
+		if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win")) {
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -68,75 +72,75 @@ public class attack_of_bluelight : MonoBehaviour
 	{
 		// Each opponent is checked on its own. Under 3 plays the attack, over 3 starts the fight
 		// music, and exactly 3 does neither.
-		if(Vector3.Distance(dragon.position,transform.position) < 3){
+		if(dragon != null && Vector3.Distance(dragon.position,transform.position) < 3){
 			anim.Play ("atcbluelight");
 		}
 		// A single opponent beyond 3 is enough for full-volume music, even while another is in
 		// attack range.
-		if(Vector3.Distance(dragon.position,transform.position) > 3){
+		if(dragon != null && Vector3.Distance(dragon.position,transform.position) > 3){
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if(Vector3.Distance(artorias.position,transform.position) < 3){
+		if(artorias != null && Vector3.Distance(artorias.position,transform.position) < 3){
 			anim.Play ("atcbluelight");
 		}
-		if(Vector3.Distance(artorias.position,transform.position) > 3){
+		if(artorias != null && Vector3.Distance(artorias.position,transform.position) > 3){
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if(Vector3.Distance(blue.position,transform.position) < 3){
+		if(blue != null && Vector3.Distance(blue.position,transform.position) < 3){
 			anim.Play ("atcbluelight");
 		}
-		if(Vector3.Distance(blue.position,transform.position) > 3){
+		if(blue != null && Vector3.Distance(blue.position,transform.position) > 3){
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if(Vector3.Distance(dwarf.position,transform.position) < 3){
+		if(dwarf != null && Vector3.Distance(dwarf.position,transform.position) < 3){
 			anim.Play ("atcbluelight");
 		}
-		if(Vector3.Distance(dwarf.position,transform.position) > 3){
+		if(dwarf != null && Vector3.Distance(dwarf.position,transform.position) > 3){
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if(Vector3.Distance(katana.position,transform.position) < 3){
+		if(katana != null && Vector3.Distance(katana.position,transform.position) < 3){
 			anim.Play ("atcbluelight");
 		}
-		if(Vector3.Distance(katana.position,transform.position) > 3){
+		if(katana != null && Vector3.Distance(katana.position,transform.position) > 3){
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if(Vector3.Distance(devil.position,transform.position) < 3){
+		if(devil != null && Vector3.Distance(devil.position,transform.position) < 3){
 			anim.Play ("atcbluelight");
 		}
-		if(Vector3.Distance(devil.position,transform.position) > 3){
+		if(devil != null && Vector3.Distance(devil.position,transform.position) > 3){
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if(Vector3.Distance(hell.position,transform.position) < 3){
+		if(hell != null && Vector3.Distance(hell.position,transform.position) < 3){
 			anim.Play ("atcbluelight");
 		}
-		if(Vector3.Distance(hell.position,transform.position) > 3){
+		if(hell != null && Vector3.Distance(hell.position,transform.position) > 3){
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if(Vector3.Distance(mohawk.position,transform.position) < 3){
+		if(mohawk != null && Vector3.Distance(mohawk.position,transform.position) < 3){
 			anim.Play ("atcbluelight");
 		}
-		if(Vector3.Distance(mohawk.position,transform.position) > 3){
+		if(mohawk != null && Vector3.Distance(mohawk.position,transform.position) > 3){
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if(Vector3.Distance(ninja.position,transform.position) < 3){
+		if(ninja != null && Vector3.Distance(ninja.position,transform.position) < 3){
 			anim.Play ("atcbluelight");
 		}
-		if(Vector3.Distance(ninja.position,transform.position) > 3){
+		if(ninja != null && Vector3.Distance(ninja.position,transform.position) > 3){
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if(Vector3.Distance(ogre.position,transform.position) < 3){
+		if(ogre != null && Vector3.Distance(ogre.position,transform.position) < 3){
 			anim.Play ("atcbluelight");
 		}
-		if(Vector3.Distance(ogre.position,transform.position) > 3){
+		if(ogre != null && Vector3.Distance(ogre.position,transform.position) > 3){
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}

@@ -49,6 +49,11 @@ public class attack_of_devil : MonoBehaviour {
 	void playSound (string clipString)
 	{
 		clipTarget = (AudioClip)Resources.Load(clipString);
+		// A clip already playing goes on, and the win music, once started, is kept.
+		if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win"))
+		{
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -76,75 +81,75 @@ public class attack_of_devil : MonoBehaviour {
 	void Update () 
 	{
 		// At exactly 3 units neither check of a pair fires, so that hero neither triggers the
-		// attack nor starts the music. Every listed Transform must be assigned, or this throws.
-		if (Vector3.Distance (black.position, transform.position) < 3) {
+		// attack nor starts the music. Every listed Transform must be assigned; a gone card is skipped.
+		if (black != null && Vector3.Distance (black.position, transform.position) < 3) {
 			anim.Play ("atcdevil");
 		}
 		// The volume goes back to 1 here because playSound leaves it at 0.
-		if (Vector3.Distance (black.position, transform.position) > 3) {
+		if (black != null && Vector3.Distance (black.position, transform.position) > 3) {
 			playSound ("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (bluelight.position, transform.position) < 3) {
+		if (bluelight != null && Vector3.Distance (bluelight.position, transform.position) < 3) {
 			anim.Play ("atcdevil");
 		}
-		if (Vector3.Distance (bluelight.position, transform.position) > 3) {
+		if (bluelight != null && Vector3.Distance (bluelight.position, transform.position) > 3) {
 			playSound ("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (giant.position, transform.position) < 3) {
+		if (giant != null && Vector3.Distance (giant.position, transform.position) < 3) {
 			anim.Play ("atcdevil");
 		}
-		if (Vector3.Distance (giant.position, transform.position) > 3) {
+		if (giant != null && Vector3.Distance (giant.position, transform.position) > 3) {
 			playSound ("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (heavy.position, transform.position) < 3) {
+		if (heavy != null && Vector3.Distance (heavy.position, transform.position) < 3) {
 			anim.Play ("atcdevil");
 		}
-		if (Vector3.Distance (heavy.position, transform.position) > 3) {
+		if (heavy != null && Vector3.Distance (heavy.position, transform.position) > 3) {
 			playSound ("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (master.position, transform.position) < 3) {
+		if (master != null && Vector3.Distance (master.position, transform.position) < 3) {
 			anim.Play ("atcdevil");
 		}
-		if (Vector3.Distance (master.position, transform.position) > 3) {
+		if (master != null && Vector3.Distance (master.position, transform.position) > 3) {
 			playSound ("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (divine.position, transform.position) < 3) {
+		if (divine != null && Vector3.Distance (divine.position, transform.position) < 3) {
 			anim.Play ("atcdevil");
 		}
-		if (Vector3.Distance (divine.position, transform.position) > 3) {
+		if (divine != null && Vector3.Distance (divine.position, transform.position) > 3) {
 			playSound ("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (zhong.position, transform.position) < 3) {
+		if (zhong != null && Vector3.Distance (zhong.position, transform.position) < 3) {
 			anim.Play ("atcdevil");
 		}
-		if (Vector3.Distance (zhong.position, transform.position) > 3) {
+		if (zhong != null && Vector3.Distance (zhong.position, transform.position) > 3) {
 			playSound ("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (jalrevo.position, transform.position) < 3) {
+		if (jalrevo != null && Vector3.Distance (jalrevo.position, transform.position) < 3) {
 			anim.Play ("atcdevil");
 		}
-		if (Vector3.Distance (jalrevo.position, transform.position) > 3) {
+		if (jalrevo != null && Vector3.Distance (jalrevo.position, transform.position) > 3) {
 			playSound ("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (firesword.position, transform.position) < 3) {
+		if (firesword != null && Vector3.Distance (firesword.position, transform.position) < 3) {
 			anim.Play ("atcdevil");
 		}
-		if (Vector3.Distance (firesword.position, transform.position) > 3) {
+		if (firesword != null && Vector3.Distance (firesword.position, transform.position) > 3) {
 			playSound ("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
-		if (Vector3.Distance (sattan.position, transform.position) < 3) {
+		if (sattan != null && Vector3.Distance (sattan.position, transform.position) < 3) {
 			anim.Play ("atcdevil");
 		}
-		if (Vector3.Distance (sattan.position, transform.position) > 3) {
+		if (sattan != null && Vector3.Distance (sattan.position, transform.position) > 3) {
 			playSound ("sounds/fight2");
 			soundTarget.volume = 1f;
 		}

@@ -58,6 +58,11 @@ public class attack_of_dragon : MonoBehaviour
         // Resources.Load returns null if the path is not under a Resources folder, so the clip
         // must live at a path like Resources/sounds/fight2.
         clipTarget = Resources.Load(x) as AudioClip;
+        // A clip already playing goes on, and the win music, once started, is kept.
+        if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win"))
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -89,130 +94,130 @@ public class attack_of_dragon : MonoBehaviour
     {
         // The threshold is 3 world units. At a distance of exactly 3, neither this branch nor the
         // one below runs.
-        if (Vector3.Distance(black.position, transform.position) < 3)
+        if (black != null && Vector3.Distance(black.position, transform.position) < 3)
         {
 
             anim.Play("atcdragon"); 
         }
 
-        // This branch runs every frame the card is farther than 3, and each playSound call
-        // restarts the clip.
-        if (Vector3.Distance(black.position, transform.position) > 3)
+        // This branch runs every frame the card is farther than 3; playSound starts the clip once
+        // and then leaves it playing.
+        if (black != null && Vector3.Distance(black.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
 
-        if (Vector3.Distance(bluelight.position, transform.position) < 3)
+        if (bluelight != null && Vector3.Distance(bluelight.position, transform.position) < 3)
         {
 
             anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(bluelight.position, transform.position) > 3)
+        if (bluelight != null && Vector3.Distance(bluelight.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
 
-        if (Vector3.Distance(giant.position, transform.position) < 3)
+        if (giant != null && Vector3.Distance(giant.position, transform.position) < 3)
         {
 
             anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(giant.position, transform.position) > 3)
+        if (giant != null && Vector3.Distance(giant.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
 
-        if (Vector3.Distance(heavy.position, transform.position) < 3)
+        if (heavy != null && Vector3.Distance(heavy.position, transform.position) < 3)
         {
 
             anim.Play("atcdragon");
         }
 
        
-        if (Vector3.Distance(heavy.position, transform.position) > 3)
+        if (heavy != null && Vector3.Distance(heavy.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
 
-        if (Vector3.Distance(master.position, transform.position) < 3)
+        if (master != null && Vector3.Distance(master.position, transform.position) < 3)
         {
 
              anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(master.position, transform.position) > 3)
+        if (master != null && Vector3.Distance(master.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
 
-        if (Vector3.Distance(divine.position, transform.position) < 3)
+        if (divine != null && Vector3.Distance(divine.position, transform.position) < 3)
         {
 
             anim.Play("atcdragon");
         }
 
 
-        if (Vector3.Distance(divine.position, transform.position) > 3)
+        if (divine != null && Vector3.Distance(divine.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
 
-        if (Vector3.Distance(zhong.position, transform.position) < 3)
+        if (zhong != null && Vector3.Distance(zhong.position, transform.position) < 3)
         {
 
             anim.Play("atcdragon");
         }
 
        
-        if (Vector3.Distance(zhong.position, transform.position) > 3)
+        if (zhong != null && Vector3.Distance(zhong.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
 
-        if (Vector3.Distance(jalrevo.position, transform.position) < 3)
+        if (jalrevo != null && Vector3.Distance(jalrevo.position, transform.position) < 3)
         {
 
                 anim.Play("atcdragon");
         }
 
 
-        if (Vector3.Distance(jalrevo.position, transform.position) > 3)
+        if (jalrevo != null && Vector3.Distance(jalrevo.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
 
-        if (Vector3.Distance(firesword.position, transform.position) < 3)
+        if (firesword != null && Vector3.Distance(firesword.position, transform.position) < 3)
         {
 
             anim.Play("atcdragon");
         }
 
        
-        if (Vector3.Distance(firesword.position, transform.position) > 3)
+        if (firesword != null && Vector3.Distance(firesword.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
 
 
-        if (Vector3.Distance(sattan.position, transform.position) < 3)
+        if (sattan != null && Vector3.Distance(sattan.position, transform.position) < 3)
         {
 
             anim.Play("atcdragon");
         }
   
 
-        if (Vector3.Distance(sattan.position, transform.position) > 3)
+        if (sattan != null && Vector3.Distance(sattan.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;

@@ -53,6 +53,11 @@ public class attack_of_dwarf : MonoBehaviour
     void playSound(string x)
     {
         clipTarget = Resources.Load(x) as AudioClip;
+        // A clip already playing goes on, and the win music, once started, is kept.
+        if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win"))
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -80,12 +85,12 @@ public class attack_of_dwarf : MonoBehaviour
     void Update()
     {
         // The threshold is 3 world units. At exactly 3, neither this branch nor the next runs.
-        if (Vector3.Distance(black.position, transform.position) < 3)
+        if (black != null && Vector3.Distance(black.position, transform.position) < 3)
         {
             anim.Play("atcdwarf");
         }
-        // Runs every frame the card is beyond 3 units, and each playSound call restarts the clip.
-        if (Vector3.Distance(black.position, transform.position) > 3)
+        // Runs every frame the card is beyond 3 units; playSound starts the clip only once.
+        if (black != null && Vector3.Distance(black.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
@@ -93,12 +98,12 @@ public class attack_of_dwarf : MonoBehaviour
 
 
         
-        if (Vector3.Distance(bluelight.position, transform.position) < 3)
+        if (bluelight != null && Vector3.Distance(bluelight.position, transform.position) < 3)
         {
 
             anim.Play("atcdwarf");
         }
-        if (Vector3.Distance(bluelight.position, transform.position) > 3)
+        if (bluelight != null && Vector3.Distance(bluelight.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
@@ -106,48 +111,48 @@ public class attack_of_dwarf : MonoBehaviour
 
 
         
-        if (Vector3.Distance(giant.position, transform.position) < 3)
+        if (giant != null && Vector3.Distance(giant.position, transform.position) < 3)
         {
 
             anim.Play("atcdwarf");
         }
-        if (Vector3.Distance(giant.position, transform.position) > 3)
+        if (giant != null && Vector3.Distance(giant.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
 
  
-        if (Vector3.Distance(heavy.position, transform.position) < 3)
+        if (heavy != null && Vector3.Distance(heavy.position, transform.position) < 3)
         {
 
             anim.Play("atcdwarf");
         }
-        if (Vector3.Distance(heavy.position, transform.position) > 3)
+        if (heavy != null && Vector3.Distance(heavy.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
 
        
-        if (Vector3.Distance(master.position, transform.position) < 3)
+        if (master != null && Vector3.Distance(master.position, transform.position) < 3)
         {
 
             anim.Play("atcdwarf");
         }
-        if (Vector3.Distance(master.position, transform.position) > 3)
+        if (master != null && Vector3.Distance(master.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
 
         
-        if (Vector3.Distance(divine.position, transform.position) < 3)
+        if (divine != null && Vector3.Distance(divine.position, transform.position) < 3)
         {
 
             anim.Play("atcdwarf");
         }
-        if (Vector3.Distance(divine.position, transform.position) > 3)
+        if (divine != null && Vector3.Distance(divine.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
@@ -155,34 +160,34 @@ public class attack_of_dwarf : MonoBehaviour
 
 
         
-        if (Vector3.Distance(zhong.position, transform.position) < 3)
+        if (zhong != null && Vector3.Distance(zhong.position, transform.position) < 3)
         {
             anim.Play("atcdwarf");
         }
-        if (Vector3.Distance(zhong.position, transform.position) > 3)
+        if (zhong != null && Vector3.Distance(zhong.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
 
         
-        if (Vector3.Distance(jalrevo.position, transform.position) < 3)
+        if (jalrevo != null && Vector3.Distance(jalrevo.position, transform.position) < 3)
         {
             anim.Play("atcdwarf");
         }
-        if (Vector3.Distance(jalrevo.position, transform.position) > 3)
+        if (jalrevo != null && Vector3.Distance(jalrevo.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
 
       
-        if (Vector3.Distance(firesword.position, transform.position) < 3)
+        if (firesword != null && Vector3.Distance(firesword.position, transform.position) < 3)
         {
 
             anim.Play("atcdwarf");
         }
-        if (Vector3.Distance(firesword.position, transform.position) > 3)
+        if (firesword != null && Vector3.Distance(firesword.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
@@ -190,11 +195,11 @@ public class attack_of_dwarf : MonoBehaviour
 
 
         
-        if (Vector3.Distance(sattan.position, transform.position) < 3)
+        if (sattan != null && Vector3.Distance(sattan.position, transform.position) < 3)
         {
             anim.Play("atcdwarf");
         }
-        if (Vector3.Distance(sattan.position, transform.position) > 3)
+        if (sattan != null && Vector3.Distance(sattan.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;

@@ -52,6 +52,11 @@ public class attack_of_firesword : MonoBehaviour
     {
         // If nothing is found at the path the cast gives null and the source plays silence.
         clipTarget = (AudioClip)Resources.Load(a);
+        // A clip already playing goes on, and the win music, once started, is kept.
+        if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win"))
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -78,94 +83,94 @@ public class attack_of_firesword : MonoBehaviour
     {
         // Exactly 3 units matches neither test, so at that distance no attack plays and the sound
         // is not restarted.
-        if (Vector3.Distance(dragon.transform.position, transform.position) < 3)
+        if (dragon != null && Vector3.Distance(dragon.transform.position, transform.position) < 3)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(dragon.transform.position, transform.position) > 3)
+        if (dragon != null && Vector3.Distance(dragon.transform.position, transform.position) > 3)
         {
-            // Play restarts the clip from the beginning, and this runs for each distant rival on
-            // every frame, so with rivals apart the loop keeps restarting.
+            // This runs for each distant rival on every frame; playSound starts the clip only once, so
+            // with rivals apart the loop plays on.
             playSound("sounds/fight");
             soundTarget.volume = 1;
         }
-        if (Vector3.Distance(artorias.transform.position, transform.position) < 3)
+        if (artorias != null && Vector3.Distance(artorias.transform.position, transform.position) < 3)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(artorias.transform.position, transform.position) > 3)
-        {
-            playSound("sounds/fight");
-            soundTarget.volume = 1;
-        }
-        if (Vector3.Distance(blue.transform.position, transform.position) < 3)
-        {
-            anim.Play("atcfire");
-        }
-        if (Vector3.Distance(blue.transform.position, transform.position) > 3)
+        if (artorias != null && Vector3.Distance(artorias.transform.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1;
         }
-        if (Vector3.Distance(dwarf.transform.position, transform.position) < 3)
+        if (blue != null && Vector3.Distance(blue.transform.position, transform.position) < 3)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(dwarf.transform.position, transform.position) > 3)
+        if (blue != null && Vector3.Distance(blue.transform.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1;
         }
-        if (Vector3.Distance(katana.transform.position, transform.position) < 3)
+        if (dwarf != null && Vector3.Distance(dwarf.transform.position, transform.position) < 3)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(katana.transform.position, transform.position) > 3)
+        if (dwarf != null && Vector3.Distance(dwarf.transform.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1;
         }
-        if (Vector3.Distance(devil.transform.position, transform.position) < 3)
+        if (katana != null && Vector3.Distance(katana.transform.position, transform.position) < 3)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(devil.transform.position, transform.position) > 3)
+        if (katana != null && Vector3.Distance(katana.transform.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1;
         }
-        if (Vector3.Distance(hell.transform.position, transform.position) < 3)
+        if (devil != null && Vector3.Distance(devil.transform.position, transform.position) < 3)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(hell.transform.position, transform.position) > 3)
+        if (devil != null && Vector3.Distance(devil.transform.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1;
         }
-        if (Vector3.Distance(mohawk.transform.position, transform.position) < 3)
+        if (hell != null && Vector3.Distance(hell.transform.position, transform.position) < 3)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(mohawk.transform.position, transform.position) > 3)
+        if (hell != null && Vector3.Distance(hell.transform.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1;
         }
-        if (Vector3.Distance(ninja.transform.position, transform.position) < 3)
+        if (mohawk != null && Vector3.Distance(mohawk.transform.position, transform.position) < 3)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(ninja.transform.position, transform.position) > 3)
+        if (mohawk != null && Vector3.Distance(mohawk.transform.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1;
         }
-        if (Vector3.Distance(ogre.transform.position, transform.position) < 3)
+        if (ninja != null && Vector3.Distance(ninja.transform.position, transform.position) < 3)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(ogre.transform.position, transform.position) > 3)
+        if (ninja != null && Vector3.Distance(ninja.transform.position, transform.position) > 3)
+        {
+            playSound("sounds/fight");
+            soundTarget.volume = 1;
+        }
+        if (ogre != null && Vector3.Distance(ogre.transform.position, transform.position) < 3)
+        {
+            anim.Play("atcfire");
+        }
+        if (ogre != null && Vector3.Distance(ogre.transform.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1;
@@ -179,7 +184,7 @@ public class attack_of_firesword : MonoBehaviour
         {
             Destroy(gameObject);
         }
-        // Nothing latches this state, so while the bar stays empty the win clip restarts and the
+        // Nothing latches this state, so while the bar stays empty the win clip is asked for and the
         // victory animation is played again on every frame.
         if (HPLegend.value <= 0)
         {

@@ -53,13 +53,18 @@ public class attack_of_giant : MonoBehaviour
     }
 
     /// <summary>
-    /// Restarts the clip from the beginning at volume 0 on every call; the caller then sets the
+    /// Starts the clip from its beginning at volume 0 unless it plays; the caller then sets the
     /// volume it needs.
     /// </summary>
     void playSound(string clipName)
     {
         //load clip
         clipTarget = (AudioClip)Resources.Load(clipName);
+        // A clip already playing goes on, and the win music, once started, is kept.
+        if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win"))
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -93,102 +98,102 @@ public class attack_of_giant : MonoBehaviour
 
     /// <summary>
     /// Every opponent Transform must be assigned, because each distance check dereferences it every
-    /// frame.
+    /// frame while its card is in play.
     /// </summary>
     void Update()
     {
 
-        if (Vector3.Distance(dragon.position, transform.position) < 3f)
+        if (dragon != null && Vector3.Distance(dragon.position, transform.position) < 3f)
         {
             anim.Play("atcgiant");
         }
 
         // A distance of exactly 3 matches neither this test nor the one before it.
-        if (Vector3.Distance(dragon.position, transform.position) > 3f)
+        if (dragon != null && Vector3.Distance(dragon.position, transform.position) > 3f)
         {
-            // This runs in every frame in which any opponent is farther than 3 units, so the music
-            // restarts each frame rather than looping.
+            // This runs in every frame in which any opponent is farther than 3 units; the music starts
+            // once and then loops.
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
 
-        if (Vector3.Distance(artorias.position, transform.position) < 3f)
+        if (artorias != null && Vector3.Distance(artorias.position, transform.position) < 3f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(artorias.position, transform.position) > 3f)
+        if (artorias != null && Vector3.Distance(artorias.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(blue.position, transform.position) < 3f)
+        if (blue != null && Vector3.Distance(blue.position, transform.position) < 3f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(blue.position, transform.position) > 3f)
+        if (blue != null && Vector3.Distance(blue.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(dwarf.position, transform.position) < 3f)
+        if (dwarf != null && Vector3.Distance(dwarf.position, transform.position) < 3f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(dwarf.position, transform.position) > 3f)
+        if (dwarf != null && Vector3.Distance(dwarf.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(katana.position, transform.position) < 3f)
+        if (katana != null && Vector3.Distance(katana.position, transform.position) < 3f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(katana.position, transform.position) > 3f)
+        if (katana != null && Vector3.Distance(katana.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(devil.position, transform.position) < 3f)
+        if (devil != null && Vector3.Distance(devil.position, transform.position) < 3f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(devil.position, transform.position) > 3f)
+        if (devil != null && Vector3.Distance(devil.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(hell.position, transform.position) < 3f)
+        if (hell != null && Vector3.Distance(hell.position, transform.position) < 3f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(hell.position, transform.position) > 3f)
+        if (hell != null && Vector3.Distance(hell.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(mohawk.position, transform.position) < 3f)
+        if (mohawk != null && Vector3.Distance(mohawk.position, transform.position) < 3f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(mohawk.position, transform.position) > 3f)
+        if (mohawk != null && Vector3.Distance(mohawk.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(ninja.position, transform.position) < 3f)
+        if (ninja != null && Vector3.Distance(ninja.position, transform.position) < 3f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(ninja.position, transform.position) > 3f)
+        if (ninja != null && Vector3.Distance(ninja.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(ogre.position, transform.position) < 3f)
+        if (ogre != null && Vector3.Distance(ogre.position, transform.position) < 3f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(ogre.position, transform.position) > 3f)
+        if (ogre != null && Vector3.Distance(ogre.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
@@ -205,8 +210,8 @@ public class attack_of_giant : MonoBehaviour
 
         }
 
-        // This runs again every frame while the bar stays at or below 0, restarting the tune and
-        // animation each time.
+        // Runs again every frame while the bar stays at or below 0; the tune, once started, and the
+        // animation go on.
         if (HPLegend.value <= 0f)
         {
             playSound("sounds/win");

@@ -49,13 +49,18 @@ public class attack_of_heavy : MonoBehaviour
     }
 
     /// <summary>
-    /// Each call reloads the clip and restarts it at volume 0; the caller raises the volume
+    /// Starts the clip at volume 0 unless it already plays; the caller raises the volume
     /// afterwards.
     /// </summary>
     void playSound(string clipName)
     {
         //load clip
         clipTarget = (AudioClip)Resources.Load(clipName);
+        // A clip already playing goes on, and the win music, once started, is kept.
+        if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win"))
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -89,99 +94,98 @@ public class attack_of_heavy : MonoBehaviour
 
 
     /// <summary>
-    /// Ten opponent Transforms must be assigned; any that is missing throws every frame.
+    /// Ten opponent Transforms must be assigned; one whose card is gone is skipped.
     /// </summary>
     void Update()
     {
 
-        if (Vector3.Distance(dragon.position, transform.position) < 3f)
+        if (dragon != null && Vector3.Distance(dragon.position, transform.position) < 3f)
         {
             anim.Play("atcheavy");
         }
-        // This is true whenever any opponent is beyond 3 units, so the music restarts nearly every
-        // frame.
-        if (Vector3.Distance(dragon.position, transform.position) > 3f)
+        // This is true whenever any opponent is beyond 3 units; the music starts once and goes on.
+        if (dragon != null && Vector3.Distance(dragon.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(artorias.position, transform.position) < 3f)
+        if (artorias != null && Vector3.Distance(artorias.position, transform.position) < 3f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(artorias.position, transform.position) > 3f)
+        if (artorias != null && Vector3.Distance(artorias.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(blue.position, transform.position) < 3f)
+        if (blue != null && Vector3.Distance(blue.position, transform.position) < 3f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(blue.position, transform.position) > 3f)
+        if (blue != null && Vector3.Distance(blue.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(dwarf.position, transform.position) < 3f)
+        if (dwarf != null && Vector3.Distance(dwarf.position, transform.position) < 3f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(dwarf.position, transform.position) > 3f)
+        if (dwarf != null && Vector3.Distance(dwarf.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(katana.position, transform.position) < 3f)
+        if (katana != null && Vector3.Distance(katana.position, transform.position) < 3f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(katana.position, transform.position) > 3f)
+        if (katana != null && Vector3.Distance(katana.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(devil.position, transform.position) < 3f)
+        if (devil != null && Vector3.Distance(devil.position, transform.position) < 3f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(devil.position, transform.position) > 3f)
+        if (devil != null && Vector3.Distance(devil.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(hell.position, transform.position) < 3f)
+        if (hell != null && Vector3.Distance(hell.position, transform.position) < 3f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(hell.position, transform.position) > 3f)
+        if (hell != null && Vector3.Distance(hell.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(mohawk.position, transform.position) < 3f)
+        if (mohawk != null && Vector3.Distance(mohawk.position, transform.position) < 3f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(mohawk.position, transform.position) > 3f)
+        if (mohawk != null && Vector3.Distance(mohawk.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(ninja.position, transform.position) < 3f)
+        if (ninja != null && Vector3.Distance(ninja.position, transform.position) < 3f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(ninja.position, transform.position) > 3f)
+        if (ninja != null && Vector3.Distance(ninja.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(ogre.position, transform.position) < 3f)
+        if (ogre != null && Vector3.Distance(ogre.position, transform.position) < 3f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(ogre.position, transform.position) > 3f)
+        if (ogre != null && Vector3.Distance(ogre.position, transform.position) > 3f)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
@@ -196,8 +200,8 @@ public class attack_of_heavy : MonoBehaviour
 
         }
 
-        // This runs again each frame while HPLegend is at or below 0, restarting the win tune and
-        // animation.
+        // Runs again each frame while HPLegend is at or below 0; the win tune, once started, and the
+        // animation go on.
         if (HPLegend.value <= 0f)
         {
             playSound("sounds/win");

@@ -48,13 +48,18 @@ public class attack_of_hell : MonoBehaviour
     }
 
     /// <summary>
-    /// Each call reloads the clip and restarts it at volume 0; the caller sets the volume
+    /// Starts the clip at volume 0 unless it already plays; the caller sets the volume
     /// afterwards.
     /// </summary>
     void playSound(string clipName)
     {
         //load clip
         clipTarget = (AudioClip)Resources.Load(clipName);
+        // A clip already playing goes on, and the win music, once started, is kept.
+        if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win"))
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -86,99 +91,99 @@ public class attack_of_hell : MonoBehaviour
 
 
     /// <summary>
-    /// Every listed Transform must be assigned, because each one is read every frame.
+    /// Every listed Transform must be assigned; each is read every frame while its card is in play.
     /// </summary>
     void Update()
     {
 
-        if (Vector3.Distance(black.position, transform.position) < 3f)
+        if (black != null && Vector3.Distance(black.position, transform.position) < 3f)
         {
             anim.Play("atchell");
         }
         // At a distance of exactly 3, neither this test nor the one above it matches.
-        if (Vector3.Distance(black.position, transform.position) > 3f)
+        if (black != null && Vector3.Distance(black.position, transform.position) > 3f)
         {
-            // Restarts "sounds/fight2" in each frame in which any opponent is beyond 3 units.
+            // Keeps "sounds/fight2" playing in each frame in which any opponent is beyond 3 units.
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(bluelight.position, transform.position) < 3f)
+        if (bluelight != null && Vector3.Distance(bluelight.position, transform.position) < 3f)
         {
             anim.Play("atchell");
         }
-        if (Vector3.Distance(bluelight.position, transform.position) > 3f)
-        {
-            playSound("sounds/fight2");
-            soundTarget.volume = 1.0f;
-        }
-        if (Vector3.Distance(giant.position, transform.position) < 3f)
-        {
-            anim.Play("atchell");
-        }
-        if (Vector3.Distance(giant.position, transform.position) > 3f)
+        if (bluelight != null && Vector3.Distance(bluelight.position, transform.position) > 3f)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(heavy.position, transform.position) < 3f)
+        if (giant != null && Vector3.Distance(giant.position, transform.position) < 3f)
         {
             anim.Play("atchell");
         }
-        if (Vector3.Distance(heavy.position, transform.position) > 3f)
+        if (giant != null && Vector3.Distance(giant.position, transform.position) > 3f)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(master.position, transform.position) < 3f)
+        if (heavy != null && Vector3.Distance(heavy.position, transform.position) < 3f)
         {
             anim.Play("atchell");
         }
-        if (Vector3.Distance(master.position, transform.position) > 3f)
+        if (heavy != null && Vector3.Distance(heavy.position, transform.position) > 3f)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(divine.position, transform.position) < 3f)
+        if (master != null && Vector3.Distance(master.position, transform.position) < 3f)
         {
             anim.Play("atchell");
         }
-        if (Vector3.Distance(divine.position, transform.position) > 3f)
+        if (master != null && Vector3.Distance(master.position, transform.position) > 3f)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(zhong.position, transform.position) < 3f)
+        if (divine != null && Vector3.Distance(divine.position, transform.position) < 3f)
         {
             anim.Play("atchell");
         }
-        if (Vector3.Distance(zhong.position, transform.position) > 3f)
+        if (divine != null && Vector3.Distance(divine.position, transform.position) > 3f)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(jalrevo.position, transform.position) < 3f)
+        if (zhong != null && Vector3.Distance(zhong.position, transform.position) < 3f)
         {
             anim.Play("atchell");
         }
-        if (Vector3.Distance(jalrevo.position, transform.position) > 3f)
+        if (zhong != null && Vector3.Distance(zhong.position, transform.position) > 3f)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(firesword.position, transform.position) < 3f)
+        if (jalrevo != null && Vector3.Distance(jalrevo.position, transform.position) < 3f)
         {
             anim.Play("atchell");
         }
-        if (Vector3.Distance(firesword.position, transform.position) > 3f)
+        if (jalrevo != null && Vector3.Distance(jalrevo.position, transform.position) > 3f)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
         }
-        if (Vector3.Distance(sattan.position, transform.position) < 3f)
+        if (firesword != null && Vector3.Distance(firesword.position, transform.position) < 3f)
         {
             anim.Play("atchell");
         }
-        if (Vector3.Distance(sattan.position, transform.position) > 3f)
+        if (firesword != null && Vector3.Distance(firesword.position, transform.position) > 3f)
+        {
+            playSound("sounds/fight2");
+            soundTarget.volume = 1.0f;
+        }
+        if (sattan != null && Vector3.Distance(sattan.position, transform.position) < 3f)
+        {
+            anim.Play("atchell");
+        }
+        if (sattan != null && Vector3.Distance(sattan.position, transform.position) > 3f)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1.0f;
@@ -192,8 +197,8 @@ public class attack_of_hell : MonoBehaviour
 
         }
 
-        // This repeats every frame while HPFuture stays at or below 0, restarting the win tune and
-        // "winhell".
+        // This repeats every frame while HPFuture stays at or below 0; the win tune, once started, and
+        // "winhell" go on.
         if (HPFuture.value <= 0f)
         {
             playSound("sounds/win");

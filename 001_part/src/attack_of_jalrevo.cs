@@ -43,12 +43,16 @@ public class attack_of_jalrevo : MonoBehaviour {
 
 
 	/// <summary>
-	/// Restarts the clip from the beginning on every call and leaves the source muted, so callers
+	/// Starts the clip from the beginning, unless it already plays, with the source muted, so callers
 	/// raise the volume afterwards.
 	/// </summary>
 	void playSound(string a) {
 		// The path is relative to a Resources folder.
 		clipTarget = (AudioClip)Resources.Load (a);
+		// A clip already playing goes on, and the win music, once started, is kept.
+		if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win")) {
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -72,73 +76,73 @@ public class attack_of_jalrevo : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// At exactly 3 units neither this check nor the next one runs.
-		if (Vector3.Distance (dragon.position, transform.position) < 3) {
+		if (dragon != null && Vector3.Distance (dragon.position, transform.position) < 3) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (dragon.position, transform.position) > 3) {
+		if (dragon != null && Vector3.Distance (dragon.position, transform.position) > 3) {
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if (Vector3.Distance (artorias.position, transform.position) < 3) {
+		if (artorias != null && Vector3.Distance (artorias.position, transform.position) < 3) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (artorias.position, transform.position) > 3) {
+		if (artorias != null && Vector3.Distance (artorias.position, transform.position) > 3) {
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if (Vector3.Distance (blue.position, transform.position) < 3) {
+		if (blue != null && Vector3.Distance (blue.position, transform.position) < 3) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (blue.position, transform.position) > 3) {
+		if (blue != null && Vector3.Distance (blue.position, transform.position) > 3) {
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if (Vector3.Distance (dwarf.position, transform.position) < 3) {
+		if (dwarf != null && Vector3.Distance (dwarf.position, transform.position) < 3) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (dwarf.position, transform.position) > 3) {
+		if (dwarf != null && Vector3.Distance (dwarf.position, transform.position) > 3) {
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if (Vector3.Distance (katana.position, transform.position) < 3) {
+		if (katana != null && Vector3.Distance (katana.position, transform.position) < 3) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (katana.position, transform.position) > 3) {
+		if (katana != null && Vector3.Distance (katana.position, transform.position) > 3) {
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if (Vector3.Distance (devil.position, transform.position) < 3) {
+		if (devil != null && Vector3.Distance (devil.position, transform.position) < 3) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (devil.position, transform.position) > 3) {
+		if (devil != null && Vector3.Distance (devil.position, transform.position) > 3) {
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if (Vector3.Distance (hell.position, transform.position) < 3) {
+		if (hell != null && Vector3.Distance (hell.position, transform.position) < 3) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (hell.position, transform.position) > 3) {
+		if (hell != null && Vector3.Distance (hell.position, transform.position) > 3) {
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if (Vector3.Distance (mohawk.position, transform.position) < 3) {
+		if (mohawk != null && Vector3.Distance (mohawk.position, transform.position) < 3) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (mohawk.position, transform.position) > 3) {
+		if (mohawk != null && Vector3.Distance (mohawk.position, transform.position) > 3) {
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if (Vector3.Distance (ninja.position, transform.position) < 3) {
+		if (ninja != null && Vector3.Distance (ninja.position, transform.position) < 3) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (ninja.position, transform.position) > 3) {
+		if (ninja != null && Vector3.Distance (ninja.position, transform.position) > 3) {
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}
-		if (Vector3.Distance (ogre.position, transform.position) < 3) {
+		if (ogre != null && Vector3.Distance (ogre.position, transform.position) < 3) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (ogre.position, transform.position) > 3) {
+		if (ogre != null && Vector3.Distance (ogre.position, transform.position) > 3) {
 			playSound ("sounds/fight");
 			soundTarget.volume = 1;
 		}

@@ -44,6 +44,10 @@ public class attack_of_katana : MonoBehaviour
 	
 	void playSound(string dest) {
 		clipTarget = (AudioClip)Resources.Load(dest);
+		// A clip already playing goes on, and the win music, once started, is kept.
+		if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win")) {
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -70,105 +74,104 @@ public class attack_of_katana : MonoBehaviour
 	// Update is called once per frame
 	void Update () {
 			// fight
-			if (Vector3.Distance(black.position, transform.position) < 3)
+			if (black != null && Vector3.Distance(black.position, transform.position) < 3)
 			{
 				anim.Play("atckatana");
 			}
 			// Runs every frame while this opponent is farther than 3 units, so the clip is
-			// reloaded and restarted from the beginning each frame and never plays far past its
-			// opening.
-			if (Vector3.Distance(black.position, transform.position) > 3)
+			// started once and then plays on.
+			if (black != null && Vector3.Distance(black.position, transform.position) > 3)
 			{
 				playSound("sounds/fight2");
 				// Needed because playSound leaves the volume at 0.
 				soundTarget.volume = 1f; 
 			}
 			
-			if (Vector3.Distance(bluelight.position, transform.position) < 3)
+			if (bluelight != null && Vector3.Distance(bluelight.position, transform.position) < 3)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(bluelight.position, transform.position) > 3)
+			if (bluelight != null && Vector3.Distance(bluelight.position, transform.position) > 3)
 			{
 				playSound("sounds/fight2");
 				soundTarget.volume = 1f; 
 			}
 
-			if (Vector3.Distance(giant.position, transform.position) < 3)
+			if (giant != null && Vector3.Distance(giant.position, transform.position) < 3)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(giant.position, transform.position) > 3)
+			if (giant != null && Vector3.Distance(giant.position, transform.position) > 3)
 			{
 				playSound("sounds/fight2");
 				soundTarget.volume = 1f; 
 			}
 			
-			if (Vector3.Distance(heavy.position, transform.position) < 3)
+			if (heavy != null && Vector3.Distance(heavy.position, transform.position) < 3)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(heavy.position, transform.position) > 3)
+			if (heavy != null && Vector3.Distance(heavy.position, transform.position) > 3)
 			{
 				playSound("sounds/fight2");
 				soundTarget.volume = 1f; 
 			}
 			
-			if (Vector3.Distance(master.position, transform.position) < 3)
+			if (master != null && Vector3.Distance(master.position, transform.position) < 3)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(master.position, transform.position) > 3)
+			if (master != null && Vector3.Distance(master.position, transform.position) > 3)
 			{
 				playSound("sounds/fight2");
 				soundTarget.volume = 1f; 
 			}
 
-			if (Vector3.Distance(divine.position, transform.position) < 3)
+			if (divine != null && Vector3.Distance(divine.position, transform.position) < 3)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(divine.position, transform.position) > 3)
+			if (divine != null && Vector3.Distance(divine.position, transform.position) > 3)
 			{
 				playSound("sounds/fight2");
 				soundTarget.volume = 1f; 
 			}
 			
-			if (Vector3.Distance(zhong.position, transform.position) < 3)
+			if (zhong != null && Vector3.Distance(zhong.position, transform.position) < 3)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(zhong.position, transform.position) > 3)
+			if (zhong != null && Vector3.Distance(zhong.position, transform.position) > 3)
 			{
 				playSound("sounds/fight2");
 				soundTarget.volume = 1f; 
 			}
 			
-			if (Vector3.Distance(jalrevo.position, transform.position) < 3)
+			if (jalrevo != null && Vector3.Distance(jalrevo.position, transform.position) < 3)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(jalrevo.position, transform.position) > 3)
+			if (jalrevo != null && Vector3.Distance(jalrevo.position, transform.position) > 3)
 			{
 				playSound("sounds/fight2");
 				soundTarget.volume = 1f; 
 			}
 			
-			if (Vector3.Distance(firesword.position, transform.position) < 3)
+			if (firesword != null && Vector3.Distance(firesword.position, transform.position) < 3)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(firesword.position, transform.position) > 3)
+			if (firesword != null && Vector3.Distance(firesword.position, transform.position) > 3)
 			{
 				playSound("sounds/fight2");
 				soundTarget.volume = 1f; 
 			}
 
-			if (Vector3.Distance(sattan.position, transform.position) < 3)
+			if (sattan != null && Vector3.Distance(sattan.position, transform.position) < 3)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(sattan.position, transform.position) > 3)
+			if (sattan != null && Vector3.Distance(sattan.position, transform.position) > 3)
 			{
 				playSound("sounds/fight2");
 				soundTarget.volume = 1f; 

@@ -44,6 +44,10 @@ public class attack_of_master : MonoBehaviour
 	
 	void playSound(string dest) {
 		clipTarget = (AudioClip)Resources.Load(dest);
+		// A clip already playing goes on, and the win music, once started, is kept.
+		if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win")) {
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -70,103 +74,103 @@ public class attack_of_master : MonoBehaviour
 	// Update is called once per frame
 	void Update () {
 			// fight
-			if (Vector3.Distance(dragon.position, transform.position) < 3)
+			if (dragon != null && Vector3.Distance(dragon.position, transform.position) < 3)
 			{
 				anim.Play("atcmaster");
 			}
-			// Restarts the clip every frame while this opponent is farther than 3 units, then
+			// Keeps the clip playing while this opponent is farther than 3 units, then
 			// raises the volume that playSound left at 0.
-			if (Vector3.Distance(dragon.position, transform.position) > 3)
+			if (dragon != null && Vector3.Distance(dragon.position, transform.position) > 3)
 			{
 				playSound("sounds/fight");
 				soundTarget.volume = 1f;
 			}
 
-			if (Vector3.Distance(artorias.position, transform.position) < 3)
+			if (artorias != null && Vector3.Distance(artorias.position, transform.position) < 3)
 			{
 				anim.Play("atcmaster");
 			}
-			if (Vector3.Distance(artorias.position, transform.position) > 3)
+			if (artorias != null && Vector3.Distance(artorias.position, transform.position) > 3)
 			{
 				playSound("sounds/fight");
 				soundTarget.volume = 1f;
 			}
 		
-			if (Vector3.Distance(blue.position, transform.position) < 3)
+			if (blue != null && Vector3.Distance(blue.position, transform.position) < 3)
 			{
 				anim.Play("atcmaster");
 			}
-			if (Vector3.Distance(blue.position, transform.position) > 3)
+			if (blue != null && Vector3.Distance(blue.position, transform.position) > 3)
 			{
 				playSound("sounds/fight");
 				soundTarget.volume = 1f;
 			}
 		
-			if (Vector3.Distance(dwarf.position, transform.position) < 3)
+			if (dwarf != null && Vector3.Distance(dwarf.position, transform.position) < 3)
 			{
 				anim.Play("atcmaster");
 			}
-			if (Vector3.Distance(dwarf.position, transform.position) > 3)
+			if (dwarf != null && Vector3.Distance(dwarf.position, transform.position) > 3)
 			{
 				playSound("sounds/fight");
 				soundTarget.volume = 1f;
 			}
 		
-			if (Vector3.Distance(katana.position, transform.position) < 3)
+			if (katana != null && Vector3.Distance(katana.position, transform.position) < 3)
 			{
 				anim.Play("atcmaster");
 			}
-			if (Vector3.Distance(katana.position, transform.position) > 3)
+			if (katana != null && Vector3.Distance(katana.position, transform.position) > 3)
 			{
 				playSound("sounds/fight");
 				soundTarget.volume = 1f;
 			}
 		
-			if (Vector3.Distance(devil.position, transform.position) < 3)
+			if (devil != null && Vector3.Distance(devil.position, transform.position) < 3)
 			{
 				anim.Play("atcmaster");
 			}
-			if (Vector3.Distance(devil.position, transform.position) > 3)
+			if (devil != null && Vector3.Distance(devil.position, transform.position) > 3)
 			{
 				playSound("sounds/fight");
 				soundTarget.volume = 1f;
 			}
 
-			if (Vector3.Distance(hell.position, transform.position) < 3)
+			if (hell != null && Vector3.Distance(hell.position, transform.position) < 3)
 			{
 				anim.Play("atcmaster");
 			}
-			if (Vector3.Distance(hell.position, transform.position) > 3)
+			if (hell != null && Vector3.Distance(hell.position, transform.position) > 3)
 			{
 				playSound("sounds/fight");
 				soundTarget.volume = 1f;
 			}
 		
-			if (Vector3.Distance(mohawk.position, transform.position) < 3)
+			if (mohawk != null && Vector3.Distance(mohawk.position, transform.position) < 3)
 			{
 				anim.Play("atcmaster");
 			}
-			if (Vector3.Distance(mohawk.position, transform.position) > 3)
+			if (mohawk != null && Vector3.Distance(mohawk.position, transform.position) > 3)
 			{
 				playSound("sounds/fight");
 				soundTarget.volume = 1f;
 			}
 		
-			if (Vector3.Distance(ninja.position, transform.position) < 3)
+			if (ninja != null && Vector3.Distance(ninja.position, transform.position) < 3)
 			{
 				anim.Play("atcmaster");
 			}
-			if (Vector3.Distance(ninja.position, transform.position) > 3)
+			if (ninja != null && Vector3.Distance(ninja.position, transform.position) > 3)
 			{
 				playSound("sounds/fight");
 				soundTarget.volume = 1f;
 			}
 		
-			if (Vector3.Distance(ogre.position, transform.position) < 3)
+			if (ogre != null && Vector3.Distance(ogre.position, transform.position) < 3)
 			{
 				anim.Play("atcmaster");
 			}
-			if (Vector3.Distance(ogre.position, transform.position) > 3)
+			if (ogre != null && Vector3.Distance(ogre.position, transform.position) > 3)
 			{
 				playSound("sounds/fight");
 				soundTarget.volume = 1f;
@@ -178,7 +182,7 @@ public class attack_of_master : MonoBehaviour
 				Destroy(gameObject);
 			}
 			
-			// While HPLegend stays at 0 or below, the win clip and animation restart every frame.
+			// While HPLegend stays at 0 or below, the win clip and animation go on.
 			if (HPLegend.value <= 0) {
 				playSound("sounds/win");
 				soundTarget.volume = 1f;

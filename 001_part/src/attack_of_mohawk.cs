@@ -51,6 +51,11 @@ public class attack_of_mohawk : MonoBehaviour
 		// Loads from a Resources folder by path; a missing clip leaves the source without a clip
 		// to play.
 		clipTarget = (AudioClip)Resources.Load (soundName);
+		// A clip already playing goes on, and the win music, once started, is kept.
+		if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win"))
+		{
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -82,112 +87,112 @@ public class attack_of_mohawk : MonoBehaviour
 		
 		// A distance of exactly 3.0 matches neither this test nor the one below, so neither the
 		// animation nor the sound is triggered.
-		if (Vector3.Distance (black.position, transform.position) < 3.0f) {
+		if (black != null && Vector3.Distance (black.position, transform.position) < 3.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		// With ten opponents, up to ten calls a frame each reload and restart the clip, so it
-		// keeps restarting while anyone is out of range.
-		if (Vector3.Distance (black.position, transform.position) > 3.0f) {
+		// With ten opponents, up to ten calls a frame ask for the clip; it starts once and
+		// keeps playing while anyone is out of range.
+		if (black != null && Vector3.Distance (black.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (bluelight.position, transform.position) < 3.0f) {
+		if (bluelight != null && Vector3.Distance (bluelight.position, transform.position) < 3.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (bluelight.position, transform.position) > 3.0f) {
+		if (bluelight != null && Vector3.Distance (bluelight.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (giant.position, transform.position) < 3.0f) {
+		if (giant != null && Vector3.Distance (giant.position, transform.position) < 3.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (giant.position, transform.position) > 3.0f) {
+		if (giant != null && Vector3.Distance (giant.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (heavy.position, transform.position) < 3.0f) {
+		if (heavy != null && Vector3.Distance (heavy.position, transform.position) < 3.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (heavy.position, transform.position) > 3.0f) {
+		if (heavy != null && Vector3.Distance (heavy.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (master.position, transform.position) < 3.0f) {
+		if (master != null && Vector3.Distance (master.position, transform.position) < 3.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (master.position, transform.position) > 3.0f) {
+		if (master != null && Vector3.Distance (master.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (divine.position, transform.position) < 3.0f) {
+		if (divine != null && Vector3.Distance (divine.position, transform.position) < 3.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (divine.position, transform.position) > 3.0f) {
+		if (divine != null && Vector3.Distance (divine.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (zhong.position, transform.position) < 3.0f) {
+		if (zhong != null && Vector3.Distance (zhong.position, transform.position) < 3.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (zhong.position, transform.position) > 3.0f) {
+		if (zhong != null && Vector3.Distance (zhong.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (jalrevo.position, transform.position) < 3.0f) {
+		if (jalrevo != null && Vector3.Distance (jalrevo.position, transform.position) < 3.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (jalrevo.position, transform.position) > 3.0f) {
+		if (jalrevo != null && Vector3.Distance (jalrevo.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (firesword.position, transform.position) < 3.0f) {
+		if (firesword != null && Vector3.Distance (firesword.position, transform.position) < 3.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (firesword.position, transform.position) > 3.0f) {
+		if (firesword != null && Vector3.Distance (firesword.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
-		if (Vector3.Distance (sattan.position, transform.position) < 3.0f) {
+		if (sattan != null && Vector3.Distance (sattan.position, transform.position) < 3.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (sattan.position, transform.position) > 3.0f) {
+		if (sattan != null && Vector3.Distance (sattan.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
@@ -203,7 +208,7 @@ public class attack_of_mohawk : MonoBehaviour
 			Destroy (gameObject);
 		}
 
-		// The opponent's bar at zero restarts the win clip every frame and replaces any attack
+		// The opponent's bar at zero starts the win clip, which then goes on, and replaces any attack
 		// started above.
 		if (HPFuture.value <= 0) 
 		{

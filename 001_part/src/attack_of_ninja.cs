@@ -58,8 +58,13 @@ using UnityEngine.UI;
     void playSound(string name)
     {
         // The path is looked up under a Resources folder. Play starts the clip from its beginning,
-        // so each call restarts it.
+        // so it is started only when it is not already playing.
         clipTarget = (AudioClip)Resources.Load(name);
+        // A clip already playing goes on, and the win music, once started, is kept.
+        if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win"))
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -100,104 +105,104 @@ using UnityEngine.UI;
 
       void Update () {
 
-        if(Vector3.Distance(black.position, transform.position) < 3)
+        if(black != null && Vector3.Distance(black.position, transform.position) < 3)
         {
             anim.Play("atcninja");
             
         }
         // A figure exactly 3 away triggers neither branch. This runs each frame for any figure
         // beyond 3, so the music plays while at least one figure is far.
-        if (Vector3.Distance(black.position, transform.position) > 3)
+        if (black != null && Vector3.Distance(black.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1;
         }
 
-        if (Vector3.Distance(bluelight.position, transform.position) < 3)
+        if (bluelight != null && Vector3.Distance(bluelight.position, transform.position) < 3)
         {
             anim.Play("atcninja");
         }
-        if (Vector3.Distance(bluelight.position, transform.position) > 3)
+        if (bluelight != null && Vector3.Distance(bluelight.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1;
         }
 
-        if (Vector3.Distance(giant.position, transform.position) < 3)
+        if (giant != null && Vector3.Distance(giant.position, transform.position) < 3)
         {
             anim.Play("atcninja");
         }
-        if (Vector3.Distance(giant.position, transform.position) > 3)
+        if (giant != null && Vector3.Distance(giant.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1;
         }
 
-        if (Vector3.Distance(heavy.position, transform.position) < 3)
+        if (heavy != null && Vector3.Distance(heavy.position, transform.position) < 3)
         {
             anim.Play("atcninja");
         }
-        if (Vector3.Distance(heavy.position, transform.position) > 3)
+        if (heavy != null && Vector3.Distance(heavy.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1;
         }
 
-        if (Vector3.Distance(master.position, transform.position) < 3)
+        if (master != null && Vector3.Distance(master.position, transform.position) < 3)
         {
             anim.Play("atcninja");
         }
-        if (Vector3.Distance(master.position, transform.position) > 3)
+        if (master != null && Vector3.Distance(master.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1;
         }
 
-        if (Vector3.Distance(divine.position, transform.position) < 3)
+        if (divine != null && Vector3.Distance(divine.position, transform.position) < 3)
         {
             anim.Play("atcninja");
         }
-        if (Vector3.Distance(divine.position, transform.position) > 3)
+        if (divine != null && Vector3.Distance(divine.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1;
         }
 
-        if (Vector3.Distance(zhong.position, transform.position) < 3)
+        if (zhong != null && Vector3.Distance(zhong.position, transform.position) < 3)
         {
             anim.Play("atcninja");
         }
-        if (Vector3.Distance(zhong.position, transform.position) > 3)
+        if (zhong != null && Vector3.Distance(zhong.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1;
         }
 
-        if (Vector3.Distance(jalrevo.position, transform.position) < 3)
+        if (jalrevo != null && Vector3.Distance(jalrevo.position, transform.position) < 3)
         {
             anim.Play("atcninja");
         }
-        if (Vector3.Distance(jalrevo.position, transform.position) > 3)
+        if (jalrevo != null && Vector3.Distance(jalrevo.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1;
         }
 
-        if (Vector3.Distance(firesword.position, transform.position) < 3)
+        if (firesword != null && Vector3.Distance(firesword.position, transform.position) < 3)
         {
             anim.Play("atcninja");
         }
-        if (Vector3.Distance(firesword.position, transform.position) > 3)
+        if (firesword != null && Vector3.Distance(firesword.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1;
         }
 
-        if (Vector3.Distance(sattan.position, transform.position) < 3)
+        if (sattan != null && Vector3.Distance(sattan.position, transform.position) < 3)
         {
             anim.Play("atcninja");
         }
-        if (Vector3.Distance(sattan.position, transform.position) > 3)
+        if (sattan != null && Vector3.Distance(sattan.position, transform.position) > 3)
         {
             playSound("sounds/fight2");
             soundTarget.volume = 1;

@@ -50,6 +50,11 @@ public class attack_of_ogre : MonoBehaviour
 	{
 		// Path relative to a Resources folder.
 		clipTarget = (AudioClip)Resources.Load (soundName);
+		// A clip already playing goes on, and the win music, once started, is kept.
+		if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win"))
+		{
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -79,111 +84,111 @@ public class attack_of_ogre : MonoBehaviour
 	{
 		
 		// Exactly 3.0 units matches neither this nor the next test.
-		if (Vector3.Distance (black.position, transform.position) < 3.0f) {
+		if (black != null && Vector3.Distance (black.position, transform.position) < 3.0f) {
 			anim.Play ("atcogre");
 
 		}
 
-		// Each far opponent reloads and restarts the fight clip, up to ten times a frame.
-		if (Vector3.Distance (black.position, transform.position) > 3.0f) {
+		// Each far opponent asks for the fight clip, which starts once and plays on.
+		if (black != null && Vector3.Distance (black.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (bluelight.position, transform.position) < 3.0f) {
+		if (bluelight != null && Vector3.Distance (bluelight.position, transform.position) < 3.0f) {
 			anim.Play ("atcogre");
 
 		}
 
-		if (Vector3.Distance (bluelight.position, transform.position) > 3.0f) {
+		if (bluelight != null && Vector3.Distance (bluelight.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (giant.position, transform.position) < 3.0f) {
+		if (giant != null && Vector3.Distance (giant.position, transform.position) < 3.0f) {
 			anim.Play ("atcogre");
 
 		}
 
-		if (Vector3.Distance (giant.position, transform.position) > 3.0f) {
+		if (giant != null && Vector3.Distance (giant.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (heavy.position, transform.position) < 3.0f) {
+		if (heavy != null && Vector3.Distance (heavy.position, transform.position) < 3.0f) {
 			anim.Play ("atcogre");
 
 		}
 
-		if (Vector3.Distance (heavy.position, transform.position) > 3.0f) {
+		if (heavy != null && Vector3.Distance (heavy.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (master.position, transform.position) < 3.0f) {
+		if (master != null && Vector3.Distance (master.position, transform.position) < 3.0f) {
 			anim.Play ("atcogre");
 
 		}
 
-		if (Vector3.Distance (master.position, transform.position) > 3.0f) {
+		if (master != null && Vector3.Distance (master.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (divine.position, transform.position) < 3.0f) {
+		if (divine != null && Vector3.Distance (divine.position, transform.position) < 3.0f) {
 			anim.Play ("atcogre");
 
 		}
 
-		if (Vector3.Distance (divine.position, transform.position) > 3.0f) {
+		if (divine != null && Vector3.Distance (divine.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (zhong.position, transform.position) < 3.0f) {
+		if (zhong != null && Vector3.Distance (zhong.position, transform.position) < 3.0f) {
 			anim.Play ("atcogre");
 
 		}
 
-		if (Vector3.Distance (zhong.position, transform.position) > 3.0f) {
+		if (zhong != null && Vector3.Distance (zhong.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (jalrevo.position, transform.position) < 3.0f) {
+		if (jalrevo != null && Vector3.Distance (jalrevo.position, transform.position) < 3.0f) {
 			anim.Play ("atcogre");
 
 		}
 
-		if (Vector3.Distance (jalrevo.position, transform.position) > 3.0f) {
+		if (jalrevo != null && Vector3.Distance (jalrevo.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
 
-		if (Vector3.Distance (firesword.position, transform.position) < 3.0f) {
+		if (firesword != null && Vector3.Distance (firesword.position, transform.position) < 3.0f) {
 			anim.Play ("atcogre");
 
 		}
 
-		if (Vector3.Distance (firesword.position, transform.position) > 3.0f) {
+		if (firesword != null && Vector3.Distance (firesword.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
 		}
-		if (Vector3.Distance (sattan.position, transform.position) < 3.0f) {
+		if (sattan != null && Vector3.Distance (sattan.position, transform.position) < 3.0f) {
 			anim.Play ("atcogre");
 
 		}
 
-		if (Vector3.Distance (sattan.position, transform.position) > 3.0f) {
+		if (sattan != null && Vector3.Distance (sattan.position, transform.position) > 3.0f) {
 			playSound("sounds/fight2");
 			soundTarget.volume = 1;
 
@@ -198,7 +203,7 @@ public class attack_of_ogre : MonoBehaviour
 			Destroy (gameObject);
 		}
 
-		// The opponent's bar at zero restarts the win clip every frame.
+		// The opponent's bar at zero starts the win clip, which then goes on.
 		if (HPFuture.value <= 0) 
 		{
 			playSound("sounds/win");

@@ -51,8 +51,13 @@ public class attack_of_sattan : MonoBehaviour
 	void playSound(string path)
 	{
 		// The path is relative to a Resources folder. Each call reassigns the clip and calls Play
-		// again, so a call every frame restarts the clip every frame.
+		// only when that clip is not already playing, so a call every frame leaves it playing.
 		clipTarget = (AudioClip)Resources.Load(path);
+		// A clip already playing goes on, and the win music, once started, is kept.
+		if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win"))
+		{
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -90,57 +95,57 @@ public class attack_of_sattan : MonoBehaviour
 
 		// FUTURE LEGENDS
 		//dragon vs satan
-		if (Vector3.Distance (dragon.position, transform.position) < 3f) 
+		if (dragon != null && Vector3.Distance (dragon.position, transform.position) < 3f) 
 		{
 			anim.Play ("atcsattan");
 		}
 		// A distance of exactly 3 matches neither this check nor the one above. Any single enemy
 		// farther than 3 is enough to leave the fight music at full volume.
-		if (Vector3.Distance (dragon.position, transform.position) > 3f) 
+		if (dragon != null && Vector3.Distance (dragon.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}   
 
 		//artorias vs satan
-		if (Vector3.Distance (artorias.position, transform.position) < 3f) 
+		if (artorias != null && Vector3.Distance (artorias.position, transform.position) < 3f) 
 		{
 			anim.Play ("atcsattan");
 		}
-		if (Vector3.Distance (artorias.position, transform.position) > 3f) 
+		if (artorias != null && Vector3.Distance (artorias.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}    
 
 		//blue vs satan
-		if (Vector3.Distance (blue.position, transform.position) < 3f) 
+		if (blue != null && Vector3.Distance (blue.position, transform.position) < 3f) 
 		{
 			anim.Play ("atcsattan");
 		}
-		if (Vector3.Distance (blue.position, transform.position) > 3f) 
+		if (blue != null && Vector3.Distance (blue.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}   
 
 		//dwarf vs satan
-		if (Vector3.Distance (dwarf.position, transform.position) < 3f) 
+		if (dwarf != null && Vector3.Distance (dwarf.position, transform.position) < 3f) 
 		{
 			anim.Play ("atcsattan");
 		}
-		if (Vector3.Distance (dwarf.position, transform.position) > 3f) 
+		if (dwarf != null && Vector3.Distance (dwarf.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}   
 
 		//katana vs satan
-		if (Vector3.Distance (katana.position, transform.position) < 3f) 
+		if (katana != null && Vector3.Distance (katana.position, transform.position) < 3f) 
 		{
 			anim.Play ("atcsattan");
 		}
-		if (Vector3.Distance (katana.position, transform.position) > 3f) 
+		if (katana != null && Vector3.Distance (katana.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
@@ -148,54 +153,54 @@ public class attack_of_sattan : MonoBehaviour
 		// CREEP FUTURE LEGENDS
 
 		//devil vs satan
-		if (Vector3.Distance (devil.position, transform.position) < 3f) 
+		if (devil != null && Vector3.Distance (devil.position, transform.position) < 3f) 
 		{
 			anim.Play ("atcsattan");
 		}
-		if (Vector3.Distance (devil.position, transform.position) > 3f) 
+		if (devil != null && Vector3.Distance (devil.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}
 
 		//hell vs satan
-		if (Vector3.Distance (hell.position, transform.position) < 3f) 
+		if (hell != null && Vector3.Distance (hell.position, transform.position) < 3f) 
 		{
 			anim.Play ("atcsattan");
 		}
-		if (Vector3.Distance (hell.position, transform.position) > 3f) 
+		if (hell != null && Vector3.Distance (hell.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}   
 
 		//mohawk vs satan
-		if (Vector3.Distance (mohawk.position, transform.position) < 3f) 
+		if (mohawk != null && Vector3.Distance (mohawk.position, transform.position) < 3f) 
 		{
 			anim.Play ("atcsattan");
 		}
-		if (Vector3.Distance (mohawk.position, transform.position) > 3f) 
+		if (mohawk != null && Vector3.Distance (mohawk.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}   
 
 		//ninja vs satan
-		if (Vector3.Distance (ninja.position, transform.position) < 3f) 
+		if (ninja != null && Vector3.Distance (ninja.position, transform.position) < 3f) 
 		{
 			anim.Play ("atcsattan");
 		}
-		if (Vector3.Distance (ninja.position, transform.position) > 3f) 
+		if (ninja != null && Vector3.Distance (ninja.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}  
 		//ogre vs satan
-		if (Vector3.Distance (ogre.position, transform.position) < 3f) 
+		if (ogre != null && Vector3.Distance (ogre.position, transform.position) < 3f) 
 		{
 			anim.Play ("atcsattan");
 		}
-		if (Vector3.Distance (ogre.position, transform.position) > 3f) 
+		if (ogre != null && Vector3.Distance (ogre.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;

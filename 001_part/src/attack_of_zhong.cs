@@ -49,9 +49,14 @@ public class attack_of_zhong : MonoBehaviour
 
 	void playSound(string path)
 	{
-		// The path is relative to a Resources folder. Each call reassigns the clip and calls Play,
-		// so calling it every frame restarts the clip every frame.
+		// The path is relative to a Resources folder. Each call reassigns the clip and calls Play
+		// only when that clip is not already playing, so a call every frame leaves it playing.
 		clipTarget = (AudioClip)Resources.Load(path);
+		// A clip already playing goes on, and the win music, once started, is kept.
+		if (soundTarget.isPlaying && (soundTarget.clip == clipTarget || soundTarget.clip.name == "win"))
+		{
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -88,57 +93,57 @@ public class attack_of_zhong : MonoBehaviour
 
 		// FUTURE LEGENDS
 		//dragon vs zhong
-		if (Vector3.Distance (dragon.position, transform.position) < 3f) 
+		if (dragon != null && Vector3.Distance (dragon.position, transform.position) < 3f) 
 		{
 			anim.Play ("atczhong");
 		}
 		// At exactly 3 neither this check nor the one above matches. One enemy farther than 3 is
 		// enough for full-volume fight music.
-		if (Vector3.Distance (dragon.position, transform.position) > 3f) 
+		if (dragon != null && Vector3.Distance (dragon.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}   
 
 		//artorias vs zhong
-		if (Vector3.Distance (artorias.position, transform.position) < 3f) 
+		if (artorias != null && Vector3.Distance (artorias.position, transform.position) < 3f) 
 		{
 			anim.Play ("atczhong");
 		}
-		if (Vector3.Distance (artorias.position, transform.position) > 3f) 
+		if (artorias != null && Vector3.Distance (artorias.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}    
 
 		//blue vs zhong
-		if (Vector3.Distance (blue.position, transform.position) < 3f) 
+		if (blue != null && Vector3.Distance (blue.position, transform.position) < 3f) 
 		{
 			anim.Play ("atczhong");
 		}
-		if (Vector3.Distance (blue.position, transform.position) > 3f) 
+		if (blue != null && Vector3.Distance (blue.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}   
 
 		//dwarf vs zhong
-		if (Vector3.Distance (dwarf.position, transform.position) < 3f) 
+		if (dwarf != null && Vector3.Distance (dwarf.position, transform.position) < 3f) 
 		{
 			anim.Play ("atczhong");
 		}
-		if (Vector3.Distance (dwarf.position, transform.position) > 3f) 
+		if (dwarf != null && Vector3.Distance (dwarf.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}   
 
 		//katana vs zhong
-		if (Vector3.Distance (katana.position, transform.position) < 3f) 
+		if (katana != null && Vector3.Distance (katana.position, transform.position) < 3f) 
 		{
 			anim.Play ("atczhong");
 		}
-		if (Vector3.Distance (katana.position, transform.position) > 3f) 
+		if (katana != null && Vector3.Distance (katana.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
@@ -146,54 +151,54 @@ public class attack_of_zhong : MonoBehaviour
 		// CREEP FUTURE LEGENDS
 
 		//devil vs zhong
-		if (Vector3.Distance (devil.position, transform.position) < 3f) 
+		if (devil != null && Vector3.Distance (devil.position, transform.position) < 3f) 
 		{
 			anim.Play ("atczhong");
 		}
-		if (Vector3.Distance (devil.position, transform.position) > 3f) 
+		if (devil != null && Vector3.Distance (devil.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}
 
 		//hell vs zhong
-		if (Vector3.Distance (hell.position, transform.position) < 3f) 
+		if (hell != null && Vector3.Distance (hell.position, transform.position) < 3f) 
 		{
 			anim.Play ("atczhong");
 		}
-		if (Vector3.Distance (hell.position, transform.position) > 3f) 
+		if (hell != null && Vector3.Distance (hell.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}   
 
 		//mohawk vs zhong
-		if (Vector3.Distance (mohawk.position, transform.position) < 3f) 
+		if (mohawk != null && Vector3.Distance (mohawk.position, transform.position) < 3f) 
 		{
 			anim.Play ("atczhong");
 		}
-		if (Vector3.Distance (mohawk.position, transform.position) > 3f) 
+		if (mohawk != null && Vector3.Distance (mohawk.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}   
 
 		//ninja vs zhong
-		if (Vector3.Distance (ninja.position, transform.position) < 3f) 
+		if (ninja != null && Vector3.Distance (ninja.position, transform.position) < 3f) 
 		{
 			anim.Play ("atczhong");
 		}
-		if (Vector3.Distance (ninja.position, transform.position) > 3f) 
+		if (ninja != null && Vector3.Distance (ninja.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}  
 		//ogre vs zhong
-		if (Vector3.Distance (ogre.position, transform.position) < 3f) 
+		if (ogre != null && Vector3.Distance (ogre.position, transform.position) < 3f) 
 		{
 			anim.Play ("atczhong");
 		}
-		if (Vector3.Distance (ogre.position, transform.position) > 3f) 
+		if (ogre != null && Vector3.Distance (ogre.position, transform.position) > 3f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;

@@ -18,6 +18,11 @@ public class blueVSblackAudio : MonoBehaviour {
 	void playSound(string url)
 	{
 		clipTarget = (AudioClip)Resources.Load(url);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+		{
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -35,7 +40,7 @@ public class blueVSblackAudio : MonoBehaviour {
 	/// At 3 units or less, neither branch runs and the music is left unchanged.
 	/// </summary>
 	void Update(){
-		if (Vector3.Distance (black.position, transform.position) > 3)
+		if (black != null && Vector3.Distance (black.position, transform.position) > 3)
 		{
 
 			playSound("sounds/fight");
@@ -44,7 +49,7 @@ public class blueVSblackAudio : MonoBehaviour {
 		}
 		// Beyond 3.5 both branches run and this one leaves the volume at 0. So at 3.2 fight is
 		// heard, and at 4 it is silent.
-		if (Vector3.Distance (black.position, transform.position) > 3.5)
+		if (black != null && Vector3.Distance (black.position, transform.position) > 3.5)
 		{
 			playSound("sounds/fight");
 			soundTarget.volume = 0f;

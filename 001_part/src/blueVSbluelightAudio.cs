@@ -18,6 +18,11 @@ public class blueVSbluelightAudio : MonoBehaviour {
 	void playSound(string url)
 	{
 		clipTarget = (AudioClip)Resources.Load(url);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+		{
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -35,7 +40,7 @@ public class blueVSbluelightAudio : MonoBehaviour {
 	/// At 3 units or less, neither branch runs and the music is left unchanged.
 	/// </summary>
 	void Update(){
-		if (Vector3.Distance (bluelight.position, transform.position) > 3f)
+		if (bluelight != null && Vector3.Distance (bluelight.position, transform.position) > 3f)
 		{
 
 			playSound("sounds/fight4");
@@ -44,7 +49,7 @@ public class blueVSbluelightAudio : MonoBehaviour {
 		}
 		// Beyond 3.5 both branches run and this one leaves the volume at 0. So at 3.2 fight4 is
 		// heard, and at 4 it is silent.
-		if (Vector3.Distance (bluelight.position, transform.position) > 3.5)
+		if (bluelight != null && Vector3.Distance (bluelight.position, transform.position) > 3.5)
 		{
 			playSound("sounds/fight4");
 			soundTarget.volume = 0f;

@@ -12,6 +12,10 @@ public class blueVSheavyAudio : MonoBehaviour {
 	}
 	void playSound(string name){
 		clipTarget = (AudioClip) Resources.Load (name);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget) {
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -25,11 +29,11 @@ public class blueVSheavyAudio : MonoBehaviour {
 	void Update () {
 		// Order matters: the later 3.5 check mutes. At 3.2 the music plays at volume 1. At 4 both
 		// checks run and it ends silent. At 3 or less nothing changes.
-		if (Vector3.Distance (heavy.position, transform.position) > 3f) {
+		if (heavy != null && Vector3.Distance (heavy.position, transform.position) > 3f) {
 			playSound ("sounds/fight2");
 			soundTarget.volume = 1;
 				}
-		if (Vector3.Distance (heavy.position, transform.position) > 3.5f) {
+		if (heavy != null && Vector3.Distance (heavy.position, transform.position) > 3.5f) {
 			playSound ("sounds/fight2");
 			soundTarget.volume = 0;
 		}

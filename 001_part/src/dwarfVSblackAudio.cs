@@ -27,11 +27,16 @@ public class dwarfVSblackAudio : MonoBehaviour
     }
 
     /// <summary>
-    /// The clip is restarted muted; the caller sets the final volume.
+    /// The clip is started muted unless it already plays; the caller sets the final volume.
     /// </summary>
     void playSound(string x)
     {
         clipTarget = Resources.Load(x) as AudioClip;
+        // A clip already playing goes on.
+        if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -53,7 +58,7 @@ public class dwarfVSblackAudio : MonoBehaviour
 
         // At 3.2 units only this block runs, giving full volume. At 4 units both blocks run, and
         // the later one leaves it muted.
-        if (Vector3.Distance(black.position, transform.position) > 3)
+        if (black != null && Vector3.Distance(black.position, transform.position) > 3)
         {
             playSound("sounds/fight");
             soundTarget.volume = 1.0f;
@@ -62,7 +67,7 @@ public class dwarfVSblackAudio : MonoBehaviour
  
         // This block must stay after the one above, so its volume of 0 is the final write when the
         // distance is over 3.5.
-        if (Vector3.Distance(black.position, transform.position) > 3.5)
+        if (black != null && Vector3.Distance(black.position, transform.position) > 3.5)
         {
             playSound("sounds/fight");
             soundTarget.volume = 0.0f;

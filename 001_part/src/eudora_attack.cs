@@ -46,6 +46,10 @@ void StopAllAudio(){
 /// </summary>
 void playSound(string clipPath){
 	clipTarget = (AudioClip)Resources.Load(clipPath);
+	// A clip already playing goes on.
+	if (soundTarget.isPlaying && soundTarget.clip == clipTarget) {
+		return;
+	}
 	soundTarget.clip = clipTarget;
 	soundTarget.loop = true;
 	soundTarget.playOnAwake = false;
@@ -71,43 +75,43 @@ void Update()
     {
 		// The range is strictly under 5 world units. Each enemy is checked on its own, so several
 		// in range replay the same state.
-		if(Vector3.Distance(alice.position,transform.position) < 5){
+		if(alice != null && Vector3.Distance(alice.position,transform.position) < 5){
 		anim.Play("atceudora");
 		}
-		if(Vector3.Distance(balmond.position,transform.position) < 5){
+		if(balmond != null && Vector3.Distance(balmond.position,transform.position) < 5){
 		anim.Play("atceudora");
 		}
-		if(Vector3.Distance(estes.position,transform.position) < 5){
+		if(estes != null && Vector3.Distance(estes.position,transform.position) < 5){
 		anim.Play("atceudora");
 		}
-		if(Vector3.Distance(franco.position,transform.position) < 5){
+		if(franco != null && Vector3.Distance(franco.position,transform.position) < 5){
 		anim.Play("atceudora");
 		}
-		if(Vector3.Distance(gord.position,transform.position) < 5){
+		if(gord != null && Vector3.Distance(gord.position,transform.position) < 5){
 		anim.Play("atceudora");
 		}
-		if(Vector3.Distance(hylos.position,transform.position) < 5){
+		if(hylos != null && Vector3.Distance(hylos.position,transform.position) < 5){
 		anim.Play("atceudora");
 		}
-		if(Vector3.Distance(lapulapu.position,transform.position) < 5){
+		if(lapulapu != null && Vector3.Distance(lapulapu.position,transform.position) < 5){
 		anim.Play("atceudora");
 		}
-		if(Vector3.Distance(martis.position,transform.position) < 5){
+		if(martis != null && Vector3.Distance(martis.position,transform.position) < 5){
 		anim.Play("atceudora");
 		}
-		if(Vector3.Distance(minotaur.position,transform.position) < 5){
+		if(minotaur != null && Vector3.Distance(minotaur.position,transform.position) < 5){
 		anim.Play("atceudora");
 		}
-		if(Vector3.Distance(rafaela.position,transform.position) < 5){
+		if(rafaela != null && Vector3.Distance(rafaela.position,transform.position) < 5){
 		anim.Play("atceudora");
 		}
-		if(Vector3.Distance(valir.position,transform.position) < 5){
+		if(valir != null && Vector3.Distance(valir.position,transform.position) < 5){
 		anim.Play("atceudora");
 		}
-		if(Vector3.Distance(yisunshin.position,transform.position) < 5){
+		if(yisunshin != null && Vector3.Distance(yisunshin.position,transform.position) < 5){
 		anim.Play("atceudora");
 		}
-		if(Vector3.Distance(zhask.position,transform.position) < 5){
+		if(zhask != null && Vector3.Distance(zhask.position,transform.position) < 5){
 		anim.Play("atceudora");
 		}
 		// At or below 0, this fighter removes itself.

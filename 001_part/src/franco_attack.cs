@@ -53,6 +53,11 @@ public class franco_attack : MonoBehaviour
 	{
 		// The soundName path is looked up under a Resources folder.
 		clipTarget = (AudioClip)Resources.Load (soundName);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+		{
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -83,67 +88,67 @@ public class franco_attack : MonoBehaviour
 
 		// Each in-range opponent calls Play again, so the attack animation is restarted once per
 		// close opponent per frame.
-		if (Vector3.Distance (akai.position, transform.position) < 5.0f) {
+		if (akai != null && Vector3.Distance (akai.position, transform.position) < 5.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (alucard.position, transform.position) < 5.0f) {
+		if (alucard != null && Vector3.Distance (alucard.position, transform.position) < 5.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (argus.position, transform.position) < 5.0f) {
+		if (argus != null && Vector3.Distance (argus.position, transform.position) < 5.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (eudora.position, transform.position) < 5.0f) {
+		if (eudora != null && Vector3.Distance (eudora.position, transform.position) < 5.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (fanny.position, transform.position) < 5.0f) {
+		if (fanny != null && Vector3.Distance (fanny.position, transform.position) < 5.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (gusion.position, transform.position) < 5.0f) {
+		if (gusion != null && Vector3.Distance (gusion.position, transform.position) < 5.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (hayabusa.position, transform.position) < 5.0f) {
+		if (hayabusa != null && Vector3.Distance (hayabusa.position, transform.position) < 5.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (karina.position, transform.position) < 5.0f) {
+		if (karina != null && Vector3.Distance (karina.position, transform.position) < 5.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (moskov.position, transform.position) < 5.0f) {
+		if (moskov != null && Vector3.Distance (moskov.position, transform.position) < 5.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (saber.position, transform.position) < 5.0f) {
+		if (saber != null && Vector3.Distance (saber.position, transform.position) < 5.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (sun.position, transform.position) < 5.0f) {
+		if (sun != null && Vector3.Distance (sun.position, transform.position) < 5.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (tigreal.position, transform.position) < 5.0f) {
+		if (tigreal != null && Vector3.Distance (tigreal.position, transform.position) < 5.0f) {
 			anim.Play ("atcmohawk");
 
 		}
 
-		if (Vector3.Distance (zilong.position, transform.position) < 5.0f) {
+		if (zilong != null && Vector3.Distance (zilong.position, transform.position) < 5.0f) {
 			anim.Play ("atcmohawk");
 
 		}
@@ -156,7 +161,7 @@ public class franco_attack : MonoBehaviour
 			Destroy (gameObject);
 		}
 
-		// Replays the win clip each frame while the opponent's bar stays at zero.
+		// Asks for the win clip each frame while the opponent's bar stays at zero; it starts once.
 		if (HPFuture.value <= 0) 
 		{
 			playSound("sounds/win");

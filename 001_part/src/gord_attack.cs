@@ -57,6 +57,11 @@ public class gord_attack : MonoBehaviour
 		// The path is relative to a Resources folder; if no clip is found the cast yields null and
 		// Play has nothing to play.
 		clipTarget = (AudioClip)Resources.Load (soundName);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+		{
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -88,67 +93,67 @@ public class gord_attack : MonoBehaviour
 
 		// Each opponent is checked separately; with several in range Play is called repeatedly in
 		// the same frame and the last call decides the state.
-		if (Vector3.Distance (akai.position, transform.position) < 5.0f) {
+		if (akai != null && Vector3.Distance (akai.position, transform.position) < 5.0f) {
 			anim.Play ("atcmaster");
 
 		}
 
-		if (Vector3.Distance (alucard.position, transform.position) < 5.0f) {
+		if (alucard != null && Vector3.Distance (alucard.position, transform.position) < 5.0f) {
 			anim.Play ("atcmaster");
 
 		}
 
-		if (Vector3.Distance (argus.position, transform.position) < 5.0f) {
+		if (argus != null && Vector3.Distance (argus.position, transform.position) < 5.0f) {
 			anim.Play ("atcmaster");
 
 		}
 
-		if (Vector3.Distance (eudora.position, transform.position) < 5.0f) {
+		if (eudora != null && Vector3.Distance (eudora.position, transform.position) < 5.0f) {
 			anim.Play ("atcmaster");
 
 		}
 
-		if (Vector3.Distance (fanny.position, transform.position) < 5.0f) {
+		if (fanny != null && Vector3.Distance (fanny.position, transform.position) < 5.0f) {
 			anim.Play ("atcmaster");
 
 		}
 
-		if (Vector3.Distance (gusion.position, transform.position) < 5.0f) {
+		if (gusion != null && Vector3.Distance (gusion.position, transform.position) < 5.0f) {
 			anim.Play ("atcmaster");
 
 		}
 
-		if (Vector3.Distance (hayabusa.position, transform.position) < 5.0f) {
+		if (hayabusa != null && Vector3.Distance (hayabusa.position, transform.position) < 5.0f) {
 			anim.Play ("atcmaster");
 
 		}
 
-		if (Vector3.Distance (karina.position, transform.position) < 5.0f) {
+		if (karina != null && Vector3.Distance (karina.position, transform.position) < 5.0f) {
 			anim.Play ("atcmaster");
 
 		}
 
-		if (Vector3.Distance (moskov.position, transform.position) < 5.0f) {
+		if (moskov != null && Vector3.Distance (moskov.position, transform.position) < 5.0f) {
 			anim.Play ("atcmaster");
 
 		}
 
-		if (Vector3.Distance (saber.position, transform.position) < 5.0f) {
+		if (saber != null && Vector3.Distance (saber.position, transform.position) < 5.0f) {
 			anim.Play ("atcmaster");
 
 		}
 
-		if (Vector3.Distance (sun.position, transform.position) < 5.0f) {
+		if (sun != null && Vector3.Distance (sun.position, transform.position) < 5.0f) {
 			anim.Play ("atcmaster");
 
 		}
 
-		if (Vector3.Distance (tigreal.position, transform.position) < 5.0f) {
+		if (tigreal != null && Vector3.Distance (tigreal.position, transform.position) < 5.0f) {
 			anim.Play ("atcmaster");
 
 		}
 
-		if (Vector3.Distance (zilong.position, transform.position) < 5.0f) {
+		if (zilong != null && Vector3.Distance (zilong.position, transform.position) < 5.0f) {
 			anim.Play ("atcmaster");
 
 		}
@@ -162,8 +167,8 @@ public class gord_attack : MonoBehaviour
 			Destroy (gameObject);
 		}
 
-		// Runs every frame while the opponent's bar is at zero, so the win clip restarts from the
-		// beginning each frame.
+		// Runs every frame while the opponent's bar is at zero; the win clip starts once and
+		// then goes on.
 		if (HPFuture.value <= 0) 
 		{
 			playSound("sounds/win");

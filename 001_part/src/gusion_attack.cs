@@ -52,6 +52,11 @@ public class gusion_attack : MonoBehaviour
     void playSound(string clip)
     {
         clipTarget = Resources.Load(clip) as AudioClip;
+        // A clip already playing goes on.
+        if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -79,56 +84,56 @@ public class gusion_attack : MonoBehaviour
     void Update()
     {
         // Each opponent is checked on its own, so several near ones replay the same state within
-        // one frame; any unassigned Transform throws here every frame.
-        if (Vector3.Distance(alice.position, transform.position) < 5)
+        // one frame; a card that is gone is skipped.
+        if (alice != null && Vector3.Distance(alice.position, transform.position) < 5)
         {
             anim.Play("atcartorias");
         }
-        if (Vector3.Distance(balmond.position, transform.position) < 5)
+        if (balmond != null && Vector3.Distance(balmond.position, transform.position) < 5)
         {
             anim.Play("atcartorias");
         }
-        if (Vector3.Distance(estes.position, transform.position) < 5)
+        if (estes != null && Vector3.Distance(estes.position, transform.position) < 5)
         {
             anim.Play("atcartorias");
         }
-        if (Vector3.Distance(franco.position, transform.position) < 5)
+        if (franco != null && Vector3.Distance(franco.position, transform.position) < 5)
         {
             anim.Play("atcartorias");
         }
-        if (Vector3.Distance(gord.position, transform.position) < 5)
+        if (gord != null && Vector3.Distance(gord.position, transform.position) < 5)
         {
             anim.Play("atcartorias");
         }
-        if (Vector3.Distance(hylos.position, transform.position) < 5)
+        if (hylos != null && Vector3.Distance(hylos.position, transform.position) < 5)
         {
             anim.Play("atcartorias");
         }
-        if (Vector3.Distance(lapulapu.position, transform.position) < 5)
+        if (lapulapu != null && Vector3.Distance(lapulapu.position, transform.position) < 5)
         {
             anim.Play("atcartorias");
         }
-        if (Vector3.Distance(martis.position, transform.position) < 5)
+        if (martis != null && Vector3.Distance(martis.position, transform.position) < 5)
         {
             anim.Play("atcartorias");
         }
-        if (Vector3.Distance(minotaur.position, transform.position) < 5)
+        if (minotaur != null && Vector3.Distance(minotaur.position, transform.position) < 5)
         {
             anim.Play("atcartorias");
         }
-        if (Vector3.Distance(rafaela.position, transform.position) < 5)
+        if (rafaela != null && Vector3.Distance(rafaela.position, transform.position) < 5)
         {
             anim.Play("atcartorias");
         }
-        if (Vector3.Distance(valir.position, transform.position) < 5)
+        if (valir != null && Vector3.Distance(valir.position, transform.position) < 5)
         {
             anim.Play("atcartorias");
         }
-        if (Vector3.Distance(yisunshin.position, transform.position) < 5)
+        if (yisunshin != null && Vector3.Distance(yisunshin.position, transform.position) < 5)
         {
             anim.Play("atcartorias");
         }
-        if (Vector3.Distance(zhask.position, transform.position) < 5)
+        if (zhask != null && Vector3.Distance(zhask.position, transform.position) < 5)
         {
             anim.Play("atcartorias");
         }
@@ -139,8 +144,7 @@ public class gusion_attack : MonoBehaviour
         }
         if (HPLegend.value <= 0f)
         {
-            // Runs every frame while HPLegend is empty, so the clip reloads and restarts from the
-            // beginning each frame.
+            // Runs every frame while HPLegend is empty; the clip starts once and then goes on.
             playSound("sounds/win");
             soundTarget.volume = 1f;
             anim.Play("winartorias");

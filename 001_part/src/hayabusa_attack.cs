@@ -56,6 +56,11 @@ public class hayabusa_attack : MonoBehaviour
     void playSound(string name)
     {
         clipTarget = (AudioClip)Resources.Load(name);
+        // A clip already playing goes on.
+        if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -106,7 +111,7 @@ public class hayabusa_attack : MonoBehaviour
 
         // Every figure is checked, so anim.Play may be called several times in one frame with the
         // same clip. A figure exactly 5 away does not count.
-        if(Vector3.Distance(alice.position, transform.position) < 5)
+        if(alice != null && Vector3.Distance(alice.position, transform.position) < 5)
         {
             anim.Play("atcninja");
 
@@ -114,7 +119,7 @@ public class hayabusa_attack : MonoBehaviour
 
         }
 
-        if (Vector3.Distance(balmond.position, transform.position) < 5)
+        if (balmond != null && Vector3.Distance(balmond.position, transform.position) < 5)
         {
             anim.Play("atcninja");
 
@@ -122,70 +127,70 @@ public class hayabusa_attack : MonoBehaviour
 
         }
 
-        if (Vector3.Distance(estes.position, transform.position) < 5)
+        if (estes != null && Vector3.Distance(estes.position, transform.position) < 5)
         {
                anim.Play("atcninja");
 
             
         }
 
-        if (Vector3.Distance(franco.position, transform.position) < 5)
+        if (franco != null && Vector3.Distance(franco.position, transform.position) < 5)
         {
             anim.Play("atcninja");
 
             
         }
 
-        if (Vector3.Distance(gord.position, transform.position) < 5)
+        if (gord != null && Vector3.Distance(gord.position, transform.position) < 5)
         {
             anim.Play("atcninja");
 
           
         }
 
-        if (Vector3.Distance(hylos.position, transform.position) < 5)
+        if (hylos != null && Vector3.Distance(hylos.position, transform.position) < 5)
         {
             anim.Play("atcninja");
             
         }
 
-        if (Vector3.Distance(lapulapu.position, transform.position) < 5)
+        if (lapulapu != null && Vector3.Distance(lapulapu.position, transform.position) < 5)
         {
             anim.Play("atcninja");
            
         }
 
-        if (Vector3.Distance(martis.position, transform.position) < 5)
+        if (martis != null && Vector3.Distance(martis.position, transform.position) < 5)
         {
             anim.Play("atcninja");
             
         }
 
-        if (Vector3.Distance(minotaur.position, transform.position) < 5)
+        if (minotaur != null && Vector3.Distance(minotaur.position, transform.position) < 5)
         {
             anim.Play("atcninja");
            
         }
 
-        if (Vector3.Distance(rafaela.position, transform.position) < 5)
+        if (rafaela != null && Vector3.Distance(rafaela.position, transform.position) < 5)
         {
             anim.Play("atcninja");
            
         }
 
-        if (Vector3.Distance(valir.position, transform.position) < 5)
+        if (valir != null && Vector3.Distance(valir.position, transform.position) < 5)
         {
             anim.Play("atcninja");
           
         }
 
-        if (Vector3.Distance(yisunshin.position, transform.position) < 5)
+        if (yisunshin != null && Vector3.Distance(yisunshin.position, transform.position) < 5)
         {
             anim.Play("atcninja");
            
         }
 
-        if (Vector3.Distance(zhask.position, transform.position) < 5)
+        if (zhask != null && Vector3.Distance(zhask.position, transform.position) < 5)
         {
             anim.Play("atcninja");
            
@@ -201,7 +206,7 @@ public class hayabusa_attack : MonoBehaviour
 
         if (HPLegend.value <= 0)
         {
-            // Runs each frame while HPLegend stays at or below 0, restarting the win clip; volume
+            // Runs each frame while HPLegend stays at or below 0; the win clip starts once. Volume
             // is set after playSound because it zeroes it.
             playSound("sounds/win");
             soundTarget.volume = 1;

@@ -54,12 +54,17 @@ public class hylos_attack : MonoBehaviour
     }
 
     /// <summary>
-    /// Restarts the clip at volume 0 each time; the caller sets the audible volume.
+    /// Starts the clip at volume 0 unless it already plays; the caller sets the audible volume.
     /// </summary>
     void playSound(string clipName)
     {
         //load clip
         clipTarget = (AudioClip)Resources.Load(clipName);
+        // A clip already playing goes on.
+        if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -96,56 +101,56 @@ public class hylos_attack : MonoBehaviour
     void Update()
     {
 
-        // All thirteen Transforms must be assigned or this check throws every frame.
-        if (Vector3.Distance(akai.position, transform.position) < 5f)
+        // All thirteen Transforms must be assigned; one whose card is gone is skipped.
+        if (akai != null && Vector3.Distance(akai.position, transform.position) < 5f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(alucard.position, transform.position) < 5f)
+        if (alucard != null && Vector3.Distance(alucard.position, transform.position) < 5f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(argus.position, transform.position) < 5f)
+        if (argus != null && Vector3.Distance(argus.position, transform.position) < 5f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(eudora.position, transform.position) < 5f)
+        if (eudora != null && Vector3.Distance(eudora.position, transform.position) < 5f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(fanny.position, transform.position) < 5f)
+        if (fanny != null && Vector3.Distance(fanny.position, transform.position) < 5f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(gusion.position, transform.position) < 5f)
+        if (gusion != null && Vector3.Distance(gusion.position, transform.position) < 5f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(hayabusa.position, transform.position) < 5f)
+        if (hayabusa != null && Vector3.Distance(hayabusa.position, transform.position) < 5f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(karina.position, transform.position) < 5f)
+        if (karina != null && Vector3.Distance(karina.position, transform.position) < 5f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(moskov.position, transform.position) < 5f)
+        if (moskov != null && Vector3.Distance(moskov.position, transform.position) < 5f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(saber.position, transform.position) < 5f)
+        if (saber != null && Vector3.Distance(saber.position, transform.position) < 5f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(sun.position, transform.position) < 5f)
+        if (sun != null && Vector3.Distance(sun.position, transform.position) < 5f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(tigreal.position, transform.position) < 5f)
+        if (tigreal != null && Vector3.Distance(tigreal.position, transform.position) < 5f)
         {
             anim.Play("atcgiant");
         }
-        if (Vector3.Distance(zilong.position, transform.position) < 5f)
+        if (zilong != null && Vector3.Distance(zilong.position, transform.position) < 5f)
         {
             anim.Play("atcgiant");
         }
@@ -159,8 +164,8 @@ public class hylos_attack : MonoBehaviour
 
         }
 
-        // This repeats every frame while HPFuture is at or below 0, restarting "sounds/win" from
-        // the start each time.
+        // This repeats every frame while HPFuture is at or below 0; "sounds/win" starts once and
+        // then goes on.
         if (HPFuture.value <= 0f)
         {
             playSound("sounds/win");

@@ -51,6 +51,11 @@ public class karina_attack : MonoBehaviour
     void playSound(string a)
     {
         clipTarget = (AudioClip)Resources.Load(a);
+        // A clip already playing goes on.
+        if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -74,55 +79,55 @@ public class karina_attack : MonoBehaviour
     void Update ()
     {
         // A rival at exactly 5 units does not trigger an attack.
-        if (Vector3.Distance(alice.transform.position, transform.position) < 5)
+        if (alice != null && Vector3.Distance(alice.transform.position, transform.position) < 5)
         {
             anim.Play("atckarina");
         }
-        if (Vector3.Distance(balmond.transform.position, transform.position) < 5)
+        if (balmond != null && Vector3.Distance(balmond.transform.position, transform.position) < 5)
         {
             anim.Play("atckarina");
         }
-        if (Vector3.Distance(estes.transform.position, transform.position) < 5)
+        if (estes != null && Vector3.Distance(estes.transform.position, transform.position) < 5)
         {
             anim.Play("atckarina");
         }
-        if (Vector3.Distance(franco.transform.position, transform.position) < 5)
+        if (franco != null && Vector3.Distance(franco.transform.position, transform.position) < 5)
         {
             anim.Play("atckarina");
         }
-        if (Vector3.Distance(gord.transform.position, transform.position) < 5)
+        if (gord != null && Vector3.Distance(gord.transform.position, transform.position) < 5)
         {
             anim.Play("atckarina");
         }
-        if (Vector3.Distance(hylos.transform.position, transform.position) < 5)
+        if (hylos != null && Vector3.Distance(hylos.transform.position, transform.position) < 5)
         {
             anim.Play("atckarina");
         }
-        if (Vector3.Distance(lapulapu.transform.position, transform.position) < 5)
+        if (lapulapu != null && Vector3.Distance(lapulapu.transform.position, transform.position) < 5)
         {
             anim.Play("atckarina");
         }
-        if (Vector3.Distance(martis.transform.position, transform.position) < 5)
+        if (martis != null && Vector3.Distance(martis.transform.position, transform.position) < 5)
         {
             anim.Play("atckarina");
         }
-        if (Vector3.Distance(minotaur.transform.position, transform.position) < 5)
+        if (minotaur != null && Vector3.Distance(minotaur.transform.position, transform.position) < 5)
         {
             anim.Play("atckarina");
         }
-        if (Vector3.Distance(rafaela.transform.position, transform.position) < 5)
+        if (rafaela != null && Vector3.Distance(rafaela.transform.position, transform.position) < 5)
         {
             anim.Play("atckarina");
         }
-        if (Vector3.Distance(valir.transform.position, transform.position) < 5)
+        if (valir != null && Vector3.Distance(valir.transform.position, transform.position) < 5)
         {
             anim.Play("atckarina");
         }
-        if (Vector3.Distance(yisunshin.transform.position, transform.position) < 5)
+        if (yisunshin != null && Vector3.Distance(yisunshin.transform.position, transform.position) < 5)
         {
             anim.Play("atckarina");
         }
-        if (Vector3.Distance(zhask.transform.position, transform.position) < 5)
+        if (zhask != null && Vector3.Distance(zhask.transform.position, transform.position) < 5)
         {
             anim.Play("atckarina");
         }
@@ -134,8 +139,8 @@ public class karina_attack : MonoBehaviour
         {
             Destroy(gameObject);
         }
-        // Not latched: while the bar is empty the win clip restarts from the beginning on every
-        // frame.
+        // Not latched: this runs every frame while the bar is empty; the win clip starts once and
+        // goes on.
         if (HPLegend.value <= 0)
         {
             playSound("sounds/win");

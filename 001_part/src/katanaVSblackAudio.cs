@@ -21,6 +21,10 @@ public class katanaVSblackAudio : MonoBehaviour
 	}
 	void playSound(string dest) {
 		clipTarget = (AudioClip)Resources.Load(dest);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget) {
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -39,14 +43,14 @@ public class katanaVSblackAudio : MonoBehaviour
 	void Update () {
 		// Between 3 and 3.5 units only this branch runs, so the music is audible only in that
 		// band.
-		if (Vector3.Distance(black.position, transform.position) > 3)
+		if (black != null && Vector3.Distance(black.position, transform.position) > 3)
 		{
 			playSound("sounds/fight");
 			soundTarget.volume = 1f;
 		}
-		// Beyond 3.5 both branches run and this later one wins, restarting the clip and muting it
+		// Beyond 3.5 both branches run and this later one wins, leaving the clip playing and muting it
 		// again.
-		if (Vector3.Distance(black.position, transform.position) > 3.5)
+		if (black != null && Vector3.Distance(black.position, transform.position) > 3.5)
 		{
 			playSound("sounds/fight");
 			soundTarget.volume = 0f;

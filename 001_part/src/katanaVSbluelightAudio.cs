@@ -21,6 +21,10 @@ public class katanaVSbluelightAudio : MonoBehaviour
 	}
 	void playSound(string dest) {
 		clipTarget = (AudioClip)Resources.Load(dest);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget) {
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -37,15 +41,14 @@ public class katanaVSbluelightAudio : MonoBehaviour
 	
 	// Update is called once per frame
 	void Update () {
-		// Audible only between 3 and 3.5 units; the restart each frame keeps the clip at its
-		// start.
-		if (Vector3.Distance(bluelight.position, transform.position) > 3)
+		// Audible only between 3 and 3.5 units; the clip plays on from frame to frame.
+		if (bluelight != null && Vector3.Distance(bluelight.position, transform.position) > 3)
 		{
 			playSound("sounds/fight4");
 			soundTarget.volume = 1f;
 		}
 		// Beyond 3.5 this later branch runs too and sets the volume back to 0.
-		if (Vector3.Distance(bluelight.position, transform.position) > 3.5)
+		if (bluelight != null && Vector3.Distance(bluelight.position, transform.position) > 3.5)
 		{
 			playSound("sounds/fight4");
 			soundTarget.volume = 0f;

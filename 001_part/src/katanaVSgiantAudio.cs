@@ -22,6 +22,10 @@ public class katanaVSgiantAudio : MonoBehaviour
 	//play sounds
 	void playSound(string ss) {
 		clipTarget = (AudioClip)Resources.Load(ss);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget) {
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -34,20 +38,24 @@ public class katanaVSgiantAudio : MonoBehaviour
 	void Start ()
 	{
 		// A new AudioSource defaults to full volume, so music is heard until the first time the
-		// distance passes 3.5.
+		// distance passes 3.5, and again once it is back between 3 and 3.5.
 		soundTarget = gameObject.AddComponent<AudioSource>();	
 	}
 	
 	// Update is called once per frame
 	void Update () {
       	// Keeps this object's forward axis aimed at the opponent every frame.
-      	transform.LookAt(giant);
-		if (Vector3.Distance(giant.position, transform.position) > 3)
+      	if (giant != null)
+      	{
+      		transform.LookAt(giant);
+      	}
+		if (giant != null && Vector3.Distance(giant.position, transform.position) > 3)
 		{
 			playSound("sounds/fight3");
+			soundTarget.volume = 1f;
 		}
-		// Beyond 3.5 the volume is zeroed, and nothing here raises it again afterwards.
-		if (Vector3.Distance(giant.position, transform.position) > 3.5)
+		// Beyond 3.5 the volume is zeroed; back within 3.5 the branch above raises it again.
+		if (giant != null && Vector3.Distance(giant.position, transform.position) > 3.5)
 		{
 			playSound("sounds/fight3");
 			soundTarget.volume = 0f;

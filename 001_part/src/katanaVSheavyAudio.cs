@@ -21,6 +21,10 @@ public class katanaVSheavyAudio : MonoBehaviour
 	}
 	void playSound(string dest) {
 		clipTarget = (AudioClip)Resources.Load(dest);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget) {
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -38,13 +42,13 @@ public class katanaVSheavyAudio : MonoBehaviour
 	// Update is called once per frame
 	void Update () {
 		// Audible only between 3 and 3.5 units, where only this branch runs.
-		if (Vector3.Distance(heavy.position, transform.position) > 3)
+		if (heavy != null && Vector3.Distance(heavy.position, transform.position) > 3)
 		{
 			playSound("sounds/fight2");
 			soundTarget.volume = 1f;
 		}
 		// Both branches run beyond 3.5; this later one mutes it.
-		if (Vector3.Distance(heavy.position, transform.position) > 3.5)
+		if (heavy != null && Vector3.Distance(heavy.position, transform.position) > 3.5)
 		{
 			playSound("sounds/fight2");
 			soundTarget.volume = 0f;

@@ -21,6 +21,10 @@ public class katanaVSmasterAudio : MonoBehaviour
 	}
 	void playSound(string dest) {
 		clipTarget = (AudioClip)Resources.Load(dest);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget) {
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -37,14 +41,14 @@ public class katanaVSmasterAudio : MonoBehaviour
 	
 	// Update is called once per frame
 	void Update () {
-		// Audible only between 3 and 3.5 units; the clip restarts every frame.
-		if (Vector3.Distance(master.position, transform.position) > 3)
+		// Audible only between 3 and 3.5 units; the clip plays on from frame to frame.
+		if (master != null && Vector3.Distance(master.position, transform.position) > 3)
 		{
 			playSound("sounds/fight1");
 			soundTarget.volume = 1f;
 		}
 		// Beyond 3.5 this later branch also runs and mutes the clip.
-		if (Vector3.Distance(master.position, transform.position) > 3.5)
+		if (master != null && Vector3.Distance(master.position, transform.position) > 3.5)
 		{
 			playSound("sounds/fight1");
 			soundTarget.volume = 0f;

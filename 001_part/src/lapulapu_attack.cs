@@ -50,6 +50,11 @@ public class lapulapu_attack : MonoBehaviour
 	void playSound(string path)
 	{
 		clipTarget = (AudioClip)Resources.Load(path);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+		{
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -79,7 +84,7 @@ public class lapulapu_attack : MonoBehaviour
 
 		// FUTURE LEGENDS
 		//akai 
-		if (Vector3.Distance (akai.position, transform.position) < 5f) 
+		if (akai != null && Vector3.Distance (akai.position, transform.position) < 5f) 
 		{
 			// The Animator on this object needs states named "atczhong" and "winzhong".
 			anim.Play ("atczhong");
@@ -87,79 +92,79 @@ public class lapulapu_attack : MonoBehaviour
 
 
 		//alucard 
-		if (Vector3.Distance (alucard.position, transform.position) < 5f) 
+		if (alucard != null && Vector3.Distance (alucard.position, transform.position) < 5f) 
 		{
 			anim.Play ("atczhong");
 		}
 
 
 		//argus 
-		if (Vector3.Distance (argus.position, transform.position) < 5f) 
+		if (argus != null && Vector3.Distance (argus.position, transform.position) < 5f) 
 		{
 			anim.Play ("atczhong");
 		}	
 
 
 		//eudora 
-		if (Vector3.Distance (eudora.position, transform.position) < 5f) 
+		if (eudora != null && Vector3.Distance (eudora.position, transform.position) < 5f) 
 		{
 			anim.Play ("atczhong");
 		}
 
 
 		//fanny 
-		if (Vector3.Distance (fanny.position, transform.position) < 5f) 
+		if (fanny != null && Vector3.Distance (fanny.position, transform.position) < 5f) 
 		{
 			anim.Play ("atczhong");
 		}
 
 
 		//gusion 
-		if (Vector3.Distance (gusion.position, transform.position) < 5f) 
+		if (gusion != null && Vector3.Distance (gusion.position, transform.position) < 5f) 
 		{
 			anim.Play ("atczhong");
 		}	
 
 		//hayabusa 
-		if (Vector3.Distance (hayabusa.position, transform.position) < 5f) 
+		if (hayabusa != null && Vector3.Distance (hayabusa.position, transform.position) < 5f) 
 		{
 			anim.Play ("atczhong");
 		}
 
 		//karina 
-		if (Vector3.Distance (karina.position, transform.position) < 5f) 
+		if (karina != null && Vector3.Distance (karina.position, transform.position) < 5f) 
 		{
 			anim.Play ("atczhong");
 		}
 
 		//moskov 
-		if (Vector3.Distance (moskov.position, transform.position) < 5f) 
+		if (moskov != null && Vector3.Distance (moskov.position, transform.position) < 5f) 
 		{
 			anim.Play ("atczhong");
 		}	
 
 
 		//saber 
-		if (Vector3.Distance (saber.position, transform.position) < 5f) 
+		if (saber != null && Vector3.Distance (saber.position, transform.position) < 5f) 
 		{
 			anim.Play ("atczhong");
 		}
 
 
 		//sun
-		if (Vector3.Distance (sun.position, transform.position) < 5f) 
+		if (sun != null && Vector3.Distance (sun.position, transform.position) < 5f) 
 		{
 			anim.Play ("atczhong");
 		}
 
 		//tigreal 
-		if (Vector3.Distance (tigreal.position, transform.position) < 5f) 
+		if (tigreal != null && Vector3.Distance (tigreal.position, transform.position) < 5f) 
 		{
 			anim.Play ("atczhong");
 		}	
 
 		//zilong 
-		if (Vector3.Distance (zilong.position, transform.position) < 5f) 
+		if (zilong != null && Vector3.Distance (zilong.position, transform.position) < 5f) 
 		{
 			anim.Play ("atczhong");
 		}	

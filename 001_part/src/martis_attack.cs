@@ -51,6 +51,10 @@ public class martis_attack : MonoBehaviour
 	/// </summary>
 	void playSound(string dest) {
 		clipTarget = (AudioClip)Resources.Load(dest);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget) {
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -78,55 +82,55 @@ public class martis_attack : MonoBehaviour
 	// Update is called once per frame
 	void Update () {
 			// fight
-			if (Vector3.Distance(akai.position, transform.position) < 5)
+			if (akai != null && Vector3.Distance(akai.position, transform.position) < 5)
 			{
 				anim.Play("atchell");
 			}
-			if (Vector3.Distance(alucard.position, transform.position) < 5)
+			if (alucard != null && Vector3.Distance(alucard.position, transform.position) < 5)
 			{
 				anim.Play("atchell");
 			}
-			if (Vector3.Distance(argus.position, transform.position) < 5)
+			if (argus != null && Vector3.Distance(argus.position, transform.position) < 5)
 			{
 				anim.Play("atchell");
 			}
-			if (Vector3.Distance(eudora.position, transform.position) < 5)
+			if (eudora != null && Vector3.Distance(eudora.position, transform.position) < 5)
 			{
 				anim.Play("atchell");
 			}
-			if (Vector3.Distance(fanny.position, transform.position) < 5)
+			if (fanny != null && Vector3.Distance(fanny.position, transform.position) < 5)
 			{
 				anim.Play("atchell");
 			}
-			if (Vector3.Distance(gusion.position, transform.position) < 5)
+			if (gusion != null && Vector3.Distance(gusion.position, transform.position) < 5)
 			{
 				anim.Play("atchell");
 			}
-			if (Vector3.Distance(hayabusa.position, transform.position) < 5)
+			if (hayabusa != null && Vector3.Distance(hayabusa.position, transform.position) < 5)
 			{
 				anim.Play("atchell");
 			}
-			if (Vector3.Distance(karina.position, transform.position) < 5)
+			if (karina != null && Vector3.Distance(karina.position, transform.position) < 5)
 			{
 				anim.Play("atchell");
 			}
-			if (Vector3.Distance(moskov.position, transform.position) < 5)
+			if (moskov != null && Vector3.Distance(moskov.position, transform.position) < 5)
 			{
 				anim.Play("atchell");
 			}
-			if (Vector3.Distance(saber.position, transform.position) < 5)
+			if (saber != null && Vector3.Distance(saber.position, transform.position) < 5)
 			{
 				anim.Play("atchell");
 			}
-			if (Vector3.Distance(sun.position, transform.position) < 5)
+			if (sun != null && Vector3.Distance(sun.position, transform.position) < 5)
 			{
 				anim.Play("atchell");
 			}
-			if (Vector3.Distance(tigreal.position, transform.position) < 5)
+			if (tigreal != null && Vector3.Distance(tigreal.position, transform.position) < 5)
 			{
 				anim.Play("atchell");
 			}
-			if (Vector3.Distance(zilong.position, transform.position) < 5)
+			if (zilong != null && Vector3.Distance(zilong.position, transform.position) < 5)
 			{
 				anim.Play("atchell");
 			}
@@ -138,7 +142,7 @@ public class martis_attack : MonoBehaviour
 			}
 			
 			// While the rival's slider stays at 0 or below, this runs every frame, so the win clip
-			// is reloaded and restarted and the win animation replayed each frame.
+			// started once goes on and the win animation is played again each frame.
 			if (HPFuture.value <= 0) {
 				playSound("sounds/win");
 				soundTarget.volume = 1f;

@@ -60,6 +60,11 @@ public class minotaur_attack : MonoBehaviour
     void playSound(string x)
     {
         clipTarget = Resources.Load(x) as AudioClip;
+        // A clip already playing goes on.
+        if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -89,79 +94,79 @@ public class minotaur_attack : MonoBehaviour
     {
         // The threshold is 5 units here, against 3 for the weapon cards. At exactly 5, nothing
         // plays.
-        if (Vector3.Distance(akai.position, transform.position) < 5)
+        if (akai != null && Vector3.Distance(akai.position, transform.position) < 5)
         {
 
             anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(alucard.position, transform.position) < 5)
+        if (alucard != null && Vector3.Distance(alucard.position, transform.position) < 5)
         {
 
             anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(argus.position, transform.position) < 5)
+        if (argus != null && Vector3.Distance(argus.position, transform.position) < 5)
         {
 
             anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(eudora.position, transform.position) < 5)
+        if (eudora != null && Vector3.Distance(eudora.position, transform.position) < 5)
         {
 
             anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(fanny.position, transform.position) < 5)
+        if (fanny != null && Vector3.Distance(fanny.position, transform.position) < 5)
         {
 
             anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(gusion.position, transform.position) < 5)
+        if (gusion != null && Vector3.Distance(gusion.position, transform.position) < 5)
         {
 
             anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(hayabusa.position, transform.position) < 5)
+        if (hayabusa != null && Vector3.Distance(hayabusa.position, transform.position) < 5)
         {
 
             anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(karina.position, transform.position) < 5)
+        if (karina != null && Vector3.Distance(karina.position, transform.position) < 5)
         {
 
             anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(moskov.position, transform.position) < 5)
+        if (moskov != null && Vector3.Distance(moskov.position, transform.position) < 5)
         {
 
             anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(saber.position, transform.position) < 5)
+        if (saber != null && Vector3.Distance(saber.position, transform.position) < 5)
         {
 
             anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(sun.position, transform.position) < 5)
+        if (sun != null && Vector3.Distance(sun.position, transform.position) < 5)
         {
 
             anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(tigreal.position, transform.position) < 5)
+        if (tigreal != null && Vector3.Distance(tigreal.position, transform.position) < 5)
         {
 
             anim.Play("atcdragon");
         }
 
-        if (Vector3.Distance(zilong.position, transform.position) < 5)
+        if (zilong != null && Vector3.Distance(zilong.position, transform.position) < 5)
         {
 
             anim.Play("atcdragon");
@@ -177,8 +182,7 @@ public class minotaur_attack : MonoBehaviour
             Destroy(gameObject);
         }
 
-        // Win music starts only here. Each frame that the slider stays at 0 or below restarts the
-        // clip.
+        // Win music starts only here, once; it goes on while the slider stays at 0 or below.
         if (HPFuture.value <= 0)
         {
             playSound("sounds/win");

@@ -46,11 +46,15 @@ public class mitedex_attack : MonoBehaviour {
 
 
 	/// <summary>
-	/// Restarts the clip from the start and leaves the source muted, so callers raise the volume
+	/// Starts the clip from the start unless it already plays, muted, so callers raise the volume
 	/// after the call.
 	/// </summary>
 	void playSound(string a) {
 		clipTarget = (AudioClip)Resources.Load (a);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget) {
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -74,43 +78,43 @@ public class mitedex_attack : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// At exactly 5 units no attack plays.
-		if (Vector3.Distance (akai.position, transform.position) < 5) {
+		if (akai != null && Vector3.Distance (akai.position, transform.position) < 5) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (alucard.position, transform.position) < 5) {
+		if (alucard != null && Vector3.Distance (alucard.position, transform.position) < 5) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (argus.position, transform.position) < 5) {
+		if (argus != null && Vector3.Distance (argus.position, transform.position) < 5) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (eudora.position, transform.position) < 5) {
+		if (eudora != null && Vector3.Distance (eudora.position, transform.position) < 5) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (fanny.position, transform.position) < 5) {
+		if (fanny != null && Vector3.Distance (fanny.position, transform.position) < 5) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (gusion.position, transform.position) < 5) {
+		if (gusion != null && Vector3.Distance (gusion.position, transform.position) < 5) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (hayabusa.position, transform.position) < 5) {
+		if (hayabusa != null && Vector3.Distance (hayabusa.position, transform.position) < 5) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (karina.position, transform.position) < 5) {
+		if (karina != null && Vector3.Distance (karina.position, transform.position) < 5) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (moskov.position, transform.position) < 5) {
+		if (moskov != null && Vector3.Distance (moskov.position, transform.position) < 5) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (saber.position, transform.position) < 5) {
+		if (saber != null && Vector3.Distance (saber.position, transform.position) < 5) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (sun.position, transform.position) < 5) {
+		if (sun != null && Vector3.Distance (sun.position, transform.position) < 5) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (tigreal.position, transform.position) < 5) {
+		if (tigreal != null && Vector3.Distance (tigreal.position, transform.position) < 5) {
 			anim.Play ("atczhou");
 		}
-		if (Vector3.Distance (zilong.position, transform.position) < 5) {
+		if (zilong != null && Vector3.Distance (zilong.position, transform.position) < 5) {
 			anim.Play ("atczhou");
 		}
 		// The sound is muted before removal. Destroy takes effect at the end of the frame, so the

@@ -52,6 +52,11 @@ public class rafaela_attack : MonoBehaviour
 	{
 		// Loaded from a Resources folder by path.
 		clipTarget = (AudioClip)Resources.Load (soundName);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+		{
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -81,67 +86,67 @@ public class rafaela_attack : MonoBehaviour
 	{
 
 		// Play is called once for each opponent in range within the same frame.
-		if (Vector3.Distance (akai.position, transform.position) < 5.0f) {
+		if (akai != null && Vector3.Distance (akai.position, transform.position) < 5.0f) {
 			anim.Play ("atcrafaela");
 
 		}
 
-		if (Vector3.Distance (alucard.position, transform.position) < 5.0f) {
+		if (alucard != null && Vector3.Distance (alucard.position, transform.position) < 5.0f) {
 			anim.Play ("atcrafaela");
 
 		}
 
-		if (Vector3.Distance (argus.position, transform.position) < 5.0f) {
+		if (argus != null && Vector3.Distance (argus.position, transform.position) < 5.0f) {
 			anim.Play ("atcrafaela");
 
 		}
 
-		if (Vector3.Distance (eudora.position, transform.position) < 5.0f) {
+		if (eudora != null && Vector3.Distance (eudora.position, transform.position) < 5.0f) {
 			anim.Play ("atcrafaela");
 
 		}
 
-		if (Vector3.Distance (fanny.position, transform.position) < 5.0f) {
+		if (fanny != null && Vector3.Distance (fanny.position, transform.position) < 5.0f) {
 			anim.Play ("atcrafaela");
 
 		}
 
-		if (Vector3.Distance (gusion.position, transform.position) < 5.0f) {
+		if (gusion != null && Vector3.Distance (gusion.position, transform.position) < 5.0f) {
 			anim.Play ("atcrafaela");
 
 		}
 
-		if (Vector3.Distance (hayabusa.position, transform.position) < 5.0f) {
+		if (hayabusa != null && Vector3.Distance (hayabusa.position, transform.position) < 5.0f) {
 			anim.Play ("atcrafaela");
 
 		}
 
-		if (Vector3.Distance (karina.position, transform.position) < 5.0f) {
+		if (karina != null && Vector3.Distance (karina.position, transform.position) < 5.0f) {
 			anim.Play ("atcrafaela");
 
 		}
 
-		if (Vector3.Distance (moskov.position, transform.position) < 5.0f) {
+		if (moskov != null && Vector3.Distance (moskov.position, transform.position) < 5.0f) {
 			anim.Play ("atcrafaela");
 
 		}
 
-		if (Vector3.Distance (saber.position, transform.position) < 5.0f) {
+		if (saber != null && Vector3.Distance (saber.position, transform.position) < 5.0f) {
 			anim.Play ("atcrafaela");
 
 		}
 
-		if (Vector3.Distance (sun.position, transform.position) < 5.0f) {
+		if (sun != null && Vector3.Distance (sun.position, transform.position) < 5.0f) {
 			anim.Play ("atcrafaela");
 
 		}
 
-		if (Vector3.Distance (tigreal.position, transform.position) < 5.0f) {
+		if (tigreal != null && Vector3.Distance (tigreal.position, transform.position) < 5.0f) {
 			anim.Play ("atcrafaela");
 
 		}
 
-		if (Vector3.Distance (zilong.position, transform.position) < 5.0f) {
+		if (zilong != null && Vector3.Distance (zilong.position, transform.position) < 5.0f) {
 			anim.Play ("atcrafaela");
 
 		}
@@ -156,7 +161,7 @@ public class rafaela_attack : MonoBehaviour
 		}
 
 
-		// The win clip restarts every frame while the opponent's bar is at zero.
+		// The win clip starts once and goes on while the opponent's bar is at zero.
 		if (HPFuture.value <= 0) 
 		{
 			playSound("sounds/win");

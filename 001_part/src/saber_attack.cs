@@ -40,10 +40,14 @@ public class saber_attack : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Leaves the volume at 0, so each caller sets the loudness after this returns.
+	/// Starts the clip at volume 0 unless it already plays, so each caller sets the loudness after.
 	/// </summary>
 	void playSound(string name){
 		clipTarget = (AudioClip) Resources.Load (name);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget) {
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -73,45 +77,45 @@ public class saber_attack : MonoBehaviour
 
 	void Update ()
 	{
-		// Every opponent Transform must be assigned, or this throws and the health checks below
-		// are skipped that frame. The range is strictly under 5.
-		if(Vector3.Distance(alice.position,transform.position) < 5){
+		// Every opponent Transform must be assigned; one whose card is gone is skipped, and the
+		// health checks below still run. The range is strictly under 5.
+		if(alice != null && Vector3.Distance(alice.position,transform.position) < 5){
 			anim.Play ("atcblue");
 		}
-		if(Vector3.Distance(balmond.position,transform.position) < 5){
+		if(balmond != null && Vector3.Distance(balmond.position,transform.position) < 5){
 			anim.Play ("atcblue");
 		}
-		if(Vector3.Distance(estes.position,transform.position) < 5){
+		if(estes != null && Vector3.Distance(estes.position,transform.position) < 5){
 			anim.Play ("atcblue");
 		}
-		if(Vector3.Distance(franco.position,transform.position) < 5){
+		if(franco != null && Vector3.Distance(franco.position,transform.position) < 5){
 			anim.Play ("atcblue");
 		}
-		if(Vector3.Distance(gord.position,transform.position) < 5){
+		if(gord != null && Vector3.Distance(gord.position,transform.position) < 5){
 			anim.Play ("atcblue");
 		}
-		if(Vector3.Distance(hylos.position,transform.position) < 5){
+		if(hylos != null && Vector3.Distance(hylos.position,transform.position) < 5){
 			anim.Play ("atcblue");
 		}
-		if(Vector3.Distance(lapulapu.position,transform.position) < 5){
+		if(lapulapu != null && Vector3.Distance(lapulapu.position,transform.position) < 5){
 			anim.Play ("atcblue");
 		}
-		if(Vector3.Distance(martis.position,transform.position) < 5){
+		if(martis != null && Vector3.Distance(martis.position,transform.position) < 5){
 			anim.Play ("atcblue");
 		}
-		if(Vector3.Distance(minotaur.position,transform.position) < 5){
+		if(minotaur != null && Vector3.Distance(minotaur.position,transform.position) < 5){
 			anim.Play ("atcblue");
 		}
-		if(Vector3.Distance(rafaela.position,transform.position) < 5){
+		if(rafaela != null && Vector3.Distance(rafaela.position,transform.position) < 5){
 			anim.Play ("atcblue");
 		}
-		if(Vector3.Distance(valir.position,transform.position) < 5){
+		if(valir != null && Vector3.Distance(valir.position,transform.position) < 5){
 			anim.Play ("atcblue");
 		}
-		if(Vector3.Distance(yisunshin.position,transform.position) < 5){
+		if(yisunshin != null && Vector3.Distance(yisunshin.position,transform.position) < 5){
 			anim.Play ("atcblue");
 		}
-		if(Vector3.Distance(zhask.position,transform.position) < 5){
+		if(zhask != null && Vector3.Distance(zhask.position,transform.position) < 5){
 			anim.Play ("atcblue");
 
 		}

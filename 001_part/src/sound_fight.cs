@@ -44,8 +44,13 @@ using UnityEngine.UI;
         void playSound(string name)
         {
             // Loaded from a Resources folder on each call; Play restarts the clip from its
-            // beginning, so each call starts it over.
+            // beginning, so it is called only when the clip is not already playing.
             clipTarget = (AudioClip)Resources.Load(name);
+            // A clip already playing goes on.
+            if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+            {
+                return;
+            }
             soundTarget.clip = clipTarget;
             soundTarget.loop = true;
             soundTarget.playOnAwake = false;
@@ -80,8 +85,7 @@ using UnityEngine.UI;
 
 
         /// <summary>
-        /// Every figure field must be assigned; an empty one throws on .position and ends this
-        /// Update early.
+        /// Every figure field must be assigned; one whose card is gone is skipped.
         /// </summary>
         void Update()
         {
@@ -89,7 +93,7 @@ using UnityEngine.UI;
             // For each figure the >5 test sets volume 1 and the >5.5 test then sets it back to 0,
             // so the music is audible only while that figure is between 5 and 5.5 away. Within 5
             // neither runs and the volume is left as earlier figures set it.
-            if (Vector3.Distance(alice.position, transform.position) > 5)
+            if (alice != null && Vector3.Distance(alice.position, transform.position) > 5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 1;
@@ -98,163 +102,163 @@ using UnityEngine.UI;
             // Order matters: each check overwrites the volume, so the last figure whose test
             // passes decides it. Example: alice at 5.2 sets 1, balmond at 6 then sets 0, and the
             // frame ends muted.
-            if (Vector3.Distance(alice.position, transform.position) > 5.5)
+            if (alice != null && Vector3.Distance(alice.position, transform.position) > 5.5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 0;
 
             }
 
-            if (Vector3.Distance(balmond.position, transform.position) > 5)
+            if (balmond != null && Vector3.Distance(balmond.position, transform.position) > 5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 1;
 
             }
-            if (Vector3.Distance(balmond.position, transform.position) > 5.5)
+            if (balmond != null && Vector3.Distance(balmond.position, transform.position) > 5.5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 0;
 
             }
 
-            if (Vector3.Distance(estes.position, transform.position) > 5)
+            if (estes != null && Vector3.Distance(estes.position, transform.position) > 5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 1;
 
             }
-            if (Vector3.Distance(estes.position, transform.position) > 5.5)
+            if (estes != null && Vector3.Distance(estes.position, transform.position) > 5.5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 0;
 
             }
 
-            if (Vector3.Distance(franco.position, transform.position) > 5)
+            if (franco != null && Vector3.Distance(franco.position, transform.position) > 5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 1;
 
             }
-            if (Vector3.Distance(franco.position, transform.position) > 5.5)
+            if (franco != null && Vector3.Distance(franco.position, transform.position) > 5.5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 0;
 
             }
 
-            if (Vector3.Distance(gord.position, transform.position) > 5)
+            if (gord != null && Vector3.Distance(gord.position, transform.position) > 5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 1;
 
             }
-            if (Vector3.Distance(gord.position, transform.position) > 5.5)
+            if (gord != null && Vector3.Distance(gord.position, transform.position) > 5.5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 0;
 
             }
 
-            if (Vector3.Distance(hylos.position, transform.position) > 5)
+            if (hylos != null && Vector3.Distance(hylos.position, transform.position) > 5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 1;
 
             }
-            if (Vector3.Distance(hylos.position, transform.position) > 5.5)
+            if (hylos != null && Vector3.Distance(hylos.position, transform.position) > 5.5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 0;
 
             }
 
-            if (Vector3.Distance(lapulapu.position, transform.position) > 5)
+            if (lapulapu != null && Vector3.Distance(lapulapu.position, transform.position) > 5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 1;
 
             }
-            if (Vector3.Distance(lapulapu.position, transform.position) > 5.5)
+            if (lapulapu != null && Vector3.Distance(lapulapu.position, transform.position) > 5.5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 0;
 
             }
 
-            if (Vector3.Distance(martis.position, transform.position) > 5)
+            if (martis != null && Vector3.Distance(martis.position, transform.position) > 5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 1;
 
             }
-            if (Vector3.Distance(martis.position, transform.position) > 5.5)
+            if (martis != null && Vector3.Distance(martis.position, transform.position) > 5.5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 0;
 
             }
 
-            if (Vector3.Distance(minotaur.position, transform.position) > 5)
+            if (minotaur != null && Vector3.Distance(minotaur.position, transform.position) > 5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 1;
 
             }
-            if (Vector3.Distance(minotaur.position, transform.position) > 5.5)
+            if (minotaur != null && Vector3.Distance(minotaur.position, transform.position) > 5.5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 0;
 
             }
 
-            if (Vector3.Distance(rafaela.position, transform.position) > 5)
+            if (rafaela != null && Vector3.Distance(rafaela.position, transform.position) > 5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 1;
 
             }
-            if (Vector3.Distance(rafaela.position, transform.position) > 5.5)
+            if (rafaela != null && Vector3.Distance(rafaela.position, transform.position) > 5.5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 0;
 
             }
 
-            if (Vector3.Distance(valir.position, transform.position) > 5)
+            if (valir != null && Vector3.Distance(valir.position, transform.position) > 5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 1;
 
             }
-            if (Vector3.Distance(valir.position, transform.position) > 5.5)
+            if (valir != null && Vector3.Distance(valir.position, transform.position) > 5.5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 0;
 
             }
 
-            if (Vector3.Distance(yisunshin.position, transform.position) > 5)
+            if (yisunshin != null && Vector3.Distance(yisunshin.position, transform.position) > 5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 1;
 
             }
-            if (Vector3.Distance(yisunshin.position, transform.position) > 5.5)
+            if (yisunshin != null && Vector3.Distance(yisunshin.position, transform.position) > 5.5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 0;
 
             }
 
-            if (Vector3.Distance(zhask.position, transform.position) > 5)
+            if (zhask != null && Vector3.Distance(zhask.position, transform.position) > 5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 1;
 
             }
-            if (Vector3.Distance(zhask.position, transform.position) > 5.5)
+            if (zhask != null && Vector3.Distance(zhask.position, transform.position) > 5.5)
             {
                 playSound("sounds/fight");
                 soundTarget.volume = 0;

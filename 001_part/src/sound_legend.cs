@@ -41,9 +41,14 @@ public class sound_legend : MonoBehaviour {
 
 	void playSound(string path)
 	{
-		// The path is relative to a Resources folder. Each call restarts the clip muted, and the
+		// Relative to a Resources folder. A call starts the clip muted unless it already plays, and the
 		// caller then sets the volume.
 		clipTarget = (AudioClip)Resources.Load(path);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+		{
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -65,7 +70,7 @@ public class sound_legend : MonoBehaviour {
 		
 		// FUTURE LEGENDS
 		//akai 
-		if (Vector3.Distance (akai.position, transform.position) > 5f) 
+		if (akai != null && Vector3.Distance (akai.position, transform.position) > 5f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
@@ -73,7 +78,7 @@ public class sound_legend : MonoBehaviour {
 		// Anything beyond 5.5 also passed the check above. Net effect: between 5 and 5.5 the
 		// volume is 1, beyond 5.5 it is 0, and at 5 or closer nothing changes. For example, 5.2
 		// leaves 1 and 6 leaves 0.
-		if (Vector3.Distance (akai.position, transform.position) > 5.5) 
+		if (akai != null && Vector3.Distance (akai.position, transform.position) > 5.5) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=0f;
@@ -81,24 +86,24 @@ public class sound_legend : MonoBehaviour {
 		
 		
 		//alucard 
-		if (Vector3.Distance (alucard.position, transform.position) > 5f) 
+		if (alucard != null && Vector3.Distance (alucard.position, transform.position) > 5f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}
-		if (Vector3.Distance (alucard.position, transform.position) > 5.5) 
+		if (alucard != null && Vector3.Distance (alucard.position, transform.position) > 5.5) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=0f;
 		}
 		
 		//argus 
-		if (Vector3.Distance (argus.position, transform.position) > 5f) 
+		if (argus != null && Vector3.Distance (argus.position, transform.position) > 5f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}
-		if (Vector3.Distance (argus.position, transform.position) > 5.5) 
+		if (argus != null && Vector3.Distance (argus.position, transform.position) > 5.5) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=0f;
@@ -106,12 +111,12 @@ public class sound_legend : MonoBehaviour {
 		
 		
 		//eudora 
-		if (Vector3.Distance (eudora.position, transform.position) > 5f) 
+		if (eudora != null && Vector3.Distance (eudora.position, transform.position) > 5f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}
-		if (Vector3.Distance (eudora.position, transform.position) > 5.5) 
+		if (eudora != null && Vector3.Distance (eudora.position, transform.position) > 5.5) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=0f;
@@ -119,60 +124,60 @@ public class sound_legend : MonoBehaviour {
 		
 		
 		//fanny 
-		if (Vector3.Distance (fanny.position, transform.position) > 5f) 
+		if (fanny != null && Vector3.Distance (fanny.position, transform.position) > 5f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}
-		if (Vector3.Distance (fanny.position, transform.position) > 5.5) 
+		if (fanny != null && Vector3.Distance (fanny.position, transform.position) > 5.5) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=0f;
 		}
 		
 		//gusion 
-		if (Vector3.Distance (gusion.position, transform.position) > 5f) 
+		if (gusion != null && Vector3.Distance (gusion.position, transform.position) > 5f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}
-		if (Vector3.Distance (gusion.position, transform.position) > 5.5) 
+		if (gusion != null && Vector3.Distance (gusion.position, transform.position) > 5.5) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=0f;
 		}	
 		
 		//hayabusa 
-		if (Vector3.Distance (hayabusa.position, transform.position) > 5f) 
+		if (hayabusa != null && Vector3.Distance (hayabusa.position, transform.position) > 5f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}
-		if (Vector3.Distance (hayabusa.position, transform.position) > 5.5) 
+		if (hayabusa != null && Vector3.Distance (hayabusa.position, transform.position) > 5.5) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=0f;
 		}
 		
 		//karina 
-		if (Vector3.Distance (karina.position, transform.position) > 5f) 
+		if (karina != null && Vector3.Distance (karina.position, transform.position) > 5f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}
-		if (Vector3.Distance (karina.position, transform.position) > 5.5) 
+		if (karina != null && Vector3.Distance (karina.position, transform.position) > 5.5) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=0f;
 		}
 		
 		//moskov 
-		if (Vector3.Distance (moskov.position, transform.position) > 5f) 
+		if (moskov != null && Vector3.Distance (moskov.position, transform.position) > 5f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}
-		if (Vector3.Distance (moskov.position, transform.position) > 5.5) 
+		if (moskov != null && Vector3.Distance (moskov.position, transform.position) > 5.5) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=0f;
@@ -180,12 +185,12 @@ public class sound_legend : MonoBehaviour {
 		
 		
 		//saber 
-		if (Vector3.Distance (saber.position, transform.position) > 5f) 
+		if (saber != null && Vector3.Distance (saber.position, transform.position) > 5f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}
-		if (Vector3.Distance (saber.position, transform.position) > 5.5) 
+		if (saber != null && Vector3.Distance (saber.position, transform.position) > 5.5) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=0f;
@@ -193,38 +198,38 @@ public class sound_legend : MonoBehaviour {
 		
 		
 		//sun
-		if (Vector3.Distance (sun.position, transform.position) > 5f) 
+		if (sun != null && Vector3.Distance (sun.position, transform.position) > 5f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}
-		if (Vector3.Distance (sun.position, transform.position) > 5.5) 
+		if (sun != null && Vector3.Distance (sun.position, transform.position) > 5.5) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=0f;
 		}
 		
 		//tigreal 
-		if (Vector3.Distance (tigreal.position, transform.position) > 5f) 
+		if (tigreal != null && Vector3.Distance (tigreal.position, transform.position) > 5f) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}
-		if (Vector3.Distance (tigreal.position, transform.position) > 5.5) 
+		if (tigreal != null && Vector3.Distance (tigreal.position, transform.position) > 5.5) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=0f;
 		}	
 		
 		//zilong 
-		if (Vector3.Distance (zilong.position, transform.position) > 5f) 
+		if (zilong != null && Vector3.Distance (zilong.position, transform.position) > 5f) 
 		{
 			// Later enemies overwrite earlier ones, so zilong decides the final volume whenever it
 			// is farther than 5. Otherwise the last earlier enemy beyond 5 decides it.
 			playSound("sounds/fight");
 			soundTarget.volume=1f;
 		}
-		if (Vector3.Distance (zilong.position, transform.position) > 5.5) 
+		if (zilong != null && Vector3.Distance (zilong.position, transform.position) > 5.5) 
 		{
 			playSound("sounds/fight");
 			soundTarget.volume=0f;

@@ -61,6 +61,11 @@ public class sun_attack : MonoBehaviour
         void playSound(string name)
         {
             clipTarget = (AudioClip)Resources.Load(name);
+            // A clip already playing goes on.
+            if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+            {
+                return;
+            }
             soundTarget.clip = clipTarget;
             soundTarget.loop = true;
             soundTarget.playOnAwake = false;
@@ -110,7 +115,7 @@ public class sun_attack : MonoBehaviour
 
             // A figure exactly 5 away does not count; any of the thirteen within 5 starts
             // "atcsun".
-            if (Vector3.Distance(alice.position, transform.position) < 5)
+            if (alice != null && Vector3.Distance(alice.position, transform.position) < 5)
             {
                 anim.Play("atcsun");
 
@@ -118,7 +123,7 @@ public class sun_attack : MonoBehaviour
 
             }
 
-            if (Vector3.Distance(balmond.position, transform.position) < 5)
+            if (balmond != null && Vector3.Distance(balmond.position, transform.position) < 5)
             {
                 anim.Play("atcsun");
 
@@ -126,77 +131,77 @@ public class sun_attack : MonoBehaviour
 
             }
 
-            if (Vector3.Distance(estes.position, transform.position) < 5)
+            if (estes != null && Vector3.Distance(estes.position, transform.position) < 5)
             {
                 anim.Play("atcsun");
 
 
             }
 
-            if (Vector3.Distance(franco.position, transform.position) < 5)
+            if (franco != null && Vector3.Distance(franco.position, transform.position) < 5)
             {
                 anim.Play("atcsun");
 
 
             }
 
-            if (Vector3.Distance(gord.position, transform.position) < 5)
+            if (gord != null && Vector3.Distance(gord.position, transform.position) < 5)
             {
                 anim.Play("atcsun");
 
 
             }
 
-            if (Vector3.Distance(hylos.position, transform.position) < 5)
+            if (hylos != null && Vector3.Distance(hylos.position, transform.position) < 5)
             {
                 anim.Play("atcsun");
 
 
             }
 
-            if (Vector3.Distance(lapulapu.position, transform.position) < 5)
+            if (lapulapu != null && Vector3.Distance(lapulapu.position, transform.position) < 5)
             {
                 anim.Play("atcsun");
 
 
             }
 
-            if (Vector3.Distance(martis.position, transform.position) < 5)
+            if (martis != null && Vector3.Distance(martis.position, transform.position) < 5)
             {
                 anim.Play("atcsun");
 
 
             }
 
-            if (Vector3.Distance(minotaur.position, transform.position) < 5)
+            if (minotaur != null && Vector3.Distance(minotaur.position, transform.position) < 5)
             {
                 anim.Play("atcsun");
 
 
             }
 
-            if (Vector3.Distance(rafaela.position, transform.position) < 5)
+            if (rafaela != null && Vector3.Distance(rafaela.position, transform.position) < 5)
             {
                 anim.Play("atcsun");
 
 
             }
 
-            if (Vector3.Distance(valir.position, transform.position) < 5)
+            if (valir != null && Vector3.Distance(valir.position, transform.position) < 5)
             {
                 anim.Play("atcsun");
 
 
             }
 
-            if (Vector3.Distance(yisunshin.position, transform.position) < 5)
+            if (yisunshin != null && Vector3.Distance(yisunshin.position, transform.position) < 5)
             {
                 anim.Play("atcsun");
 
 
             }
 
-            if (Vector3.Distance(zhask.position, transform.position) < 5)
+            if (zhask != null && Vector3.Distance(zhask.position, transform.position) < 5)
             {
                 anim.Play("atcsun");
 
@@ -211,7 +216,7 @@ public class sun_attack : MonoBehaviour
                 
             }
            
-            // Runs every frame the slider stays at or below 0, restarting the win clip; volume is
+            // Runs every frame the slider stays at or below 0; the win clip starts once. Volume is
             // raised after playSound because it resets it to 0.
             if(HPLegend.value <= 0)
             { 

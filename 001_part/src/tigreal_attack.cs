@@ -51,6 +51,11 @@ public class tigreal_attack : MonoBehaviour
     void playSound(string a)
     {
         clipTarget = (AudioClip)Resources.Load(a);
+        // A clip already playing goes on.
+        if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -75,55 +80,55 @@ public class tigreal_attack : MonoBehaviour
     {
         // Each rival is tested separately, so several rivals within range call Play again in the
         // same frame for the same state.
-        if (Vector3.Distance(alice.transform.position, transform.position) < 5)
+        if (alice != null && Vector3.Distance(alice.transform.position, transform.position) < 5)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(balmond.transform.position, transform.position) < 5)
+        if (balmond != null && Vector3.Distance(balmond.transform.position, transform.position) < 5)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(estes.transform.position, transform.position) < 5)
+        if (estes != null && Vector3.Distance(estes.transform.position, transform.position) < 5)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(franco.transform.position, transform.position) < 5)
+        if (franco != null && Vector3.Distance(franco.transform.position, transform.position) < 5)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(gord.transform.position, transform.position) < 5)
+        if (gord != null && Vector3.Distance(gord.transform.position, transform.position) < 5)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(hylos.transform.position, transform.position) < 5)
+        if (hylos != null && Vector3.Distance(hylos.transform.position, transform.position) < 5)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(lapulapu.transform.position, transform.position) < 5)
+        if (lapulapu != null && Vector3.Distance(lapulapu.transform.position, transform.position) < 5)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(martis.transform.position, transform.position) < 5)
+        if (martis != null && Vector3.Distance(martis.transform.position, transform.position) < 5)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(minotaur.transform.position, transform.position) < 5)
+        if (minotaur != null && Vector3.Distance(minotaur.transform.position, transform.position) < 5)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(rafaela.transform.position, transform.position) < 5)
+        if (rafaela != null && Vector3.Distance(rafaela.transform.position, transform.position) < 5)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(valir.transform.position, transform.position) < 5)
+        if (valir != null && Vector3.Distance(valir.transform.position, transform.position) < 5)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(yisunshin.transform.position, transform.position) < 5)
+        if (yisunshin != null && Vector3.Distance(yisunshin.transform.position, transform.position) < 5)
         {
             anim.Play("atcfire");
         }
-        if (Vector3.Distance(zhask.transform.position, transform.position) < 5)
+        if (zhask != null && Vector3.Distance(zhask.transform.position, transform.position) < 5)
         {
             anim.Play("atcfire");
         }
@@ -135,7 +140,7 @@ public class tigreal_attack : MonoBehaviour
         {
             Destroy(gameObject);
         }
-        // This runs on every frame while the bar is empty, so the win clip restarts each frame.
+        // This runs on every frame while the bar is empty; the win clip starts once and goes on.
         if (HPLegend.value <= 0)
         {
             playSound("sounds/win");

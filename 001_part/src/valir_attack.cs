@@ -50,6 +50,10 @@ public class valir_attack : MonoBehaviour
 	/// </summary>
 	void playSound(string dest) {
 		clipTarget = (AudioClip)Resources.Load(dest);
+		// A clip already playing goes on.
+		if (soundTarget.isPlaying && soundTarget.clip == clipTarget) {
+			return;
+		}
 		soundTarget.clip = clipTarget;
 		soundTarget.loop = true;
 		soundTarget.playOnAwake = false;
@@ -76,55 +80,55 @@ public class valir_attack : MonoBehaviour
 	// Update is called once per frame
 	void Update () {
 			// fight
-			if (Vector3.Distance(akai.position, transform.position) < 5)
+			if (akai != null && Vector3.Distance(akai.position, transform.position) < 5)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(alucard.position, transform.position) < 5)
+			if (alucard != null && Vector3.Distance(alucard.position, transform.position) < 5)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(argus.position, transform.position) < 5)
+			if (argus != null && Vector3.Distance(argus.position, transform.position) < 5)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(eudora.position, transform.position) < 5)
+			if (eudora != null && Vector3.Distance(eudora.position, transform.position) < 5)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(fanny.position, transform.position) < 5)
+			if (fanny != null && Vector3.Distance(fanny.position, transform.position) < 5)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(gusion.position, transform.position) < 5)
+			if (gusion != null && Vector3.Distance(gusion.position, transform.position) < 5)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(hayabusa.position, transform.position) < 5)
+			if (hayabusa != null && Vector3.Distance(hayabusa.position, transform.position) < 5)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(karina.position, transform.position) < 5)
+			if (karina != null && Vector3.Distance(karina.position, transform.position) < 5)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(moskov.position, transform.position) < 5)
+			if (moskov != null && Vector3.Distance(moskov.position, transform.position) < 5)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(saber.position, transform.position) < 5)
+			if (saber != null && Vector3.Distance(saber.position, transform.position) < 5)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(sun.position, transform.position) < 5)
+			if (sun != null && Vector3.Distance(sun.position, transform.position) < 5)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(tigreal.position, transform.position) < 5)
+			if (tigreal != null && Vector3.Distance(tigreal.position, transform.position) < 5)
 			{
 				anim.Play("atckatana");
 			}
-			if (Vector3.Distance(zilong.position, transform.position) < 5)
+			if (zilong != null && Vector3.Distance(zilong.position, transform.position) < 5)
 			{
 				anim.Play("atckatana");
 			}
@@ -135,8 +139,7 @@ public class valir_attack : MonoBehaviour
 				Destroy(gameObject);
 			}
 			
-			// While the rival's slider stays at 0 or below, the win clip and animation restart
-			// every frame.
+			// While the rival's slider stays at 0 or below, the win clip and animation go on.
 			if (HPFuture.value <= 0) {
 				playSound("sounds/win");
 				soundTarget.volume = 1f;

@@ -54,12 +54,17 @@ public class zhask_attack : MonoBehaviour
     }
 
     /// <summary>
-    /// Restarts the clip from the beginning at volume 0 on every call.
+    /// Starts the clip from the beginning at volume 0 unless it already plays.
     /// </summary>
     void playSound(string clipName)
     {
         //load clip
         clipTarget = (AudioClip)Resources.Load(clipName);
+        // A clip already playing goes on.
+        if (soundTarget.isPlaying && soundTarget.clip == clipTarget)
+        {
+            return;
+        }
         soundTarget.clip = clipTarget;
         soundTarget.loop = true;
         soundTarget.playOnAwake = false;
@@ -95,55 +100,55 @@ public class zhask_attack : MonoBehaviour
     void Update()
     {
 
-        if (Vector3.Distance(akai.position, transform.position) < 5f)
+        if (akai != null && Vector3.Distance(akai.position, transform.position) < 5f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(alucard.position, transform.position) < 5f)
+        if (alucard != null && Vector3.Distance(alucard.position, transform.position) < 5f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(argus.position, transform.position) < 5f)
+        if (argus != null && Vector3.Distance(argus.position, transform.position) < 5f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(eudora.position, transform.position) < 5f)
+        if (eudora != null && Vector3.Distance(eudora.position, transform.position) < 5f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(fanny.position, transform.position) < 5f)
+        if (fanny != null && Vector3.Distance(fanny.position, transform.position) < 5f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(gusion.position, transform.position) < 5f)
+        if (gusion != null && Vector3.Distance(gusion.position, transform.position) < 5f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(hayabusa.position, transform.position) < 5f)
+        if (hayabusa != null && Vector3.Distance(hayabusa.position, transform.position) < 5f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(karina.position, transform.position) < 5f)
+        if (karina != null && Vector3.Distance(karina.position, transform.position) < 5f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(moskov.position, transform.position) < 5f)
+        if (moskov != null && Vector3.Distance(moskov.position, transform.position) < 5f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(saber.position, transform.position) < 5f)
+        if (saber != null && Vector3.Distance(saber.position, transform.position) < 5f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(sun.position, transform.position) < 5f)
+        if (sun != null && Vector3.Distance(sun.position, transform.position) < 5f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(tigreal.position, transform.position) < 5f)
+        if (tigreal != null && Vector3.Distance(tigreal.position, transform.position) < 5f)
         {
             anim.Play("atcheavy");
         }
-        if (Vector3.Distance(zilong.position, transform.position) < 5f)
+        if (zilong != null && Vector3.Distance(zilong.position, transform.position) < 5f)
         {
             anim.Play("atcheavy");
         }
@@ -157,7 +162,7 @@ public class zhask_attack : MonoBehaviour
 
         }
 
-        // This repeats every frame while HPFuture is at or below 0, restarting the tune each time.
+        // This repeats every frame while HPFuture is at or below 0; the tune starts once and goes on.
         if (HPFuture.value <= 0f)
         {
             playSound("sounds/win");
