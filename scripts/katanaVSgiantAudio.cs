@@ -20,8 +20,8 @@ public class katanaVSgiantAudio : MonoBehaviour
 		}
 	}
 	//play sounds
-	void playSound(string ss) {
-		clipTarget = (AudioClip)Resources.Load(ss);
+	void playSound(string clipPath) {
+		clipTarget = (AudioClip)Resources.Load(clipPath);
 		// A clip already playing goes on.
 		if (soundTarget.isPlaying && soundTarget.clip == clipTarget) {
 			return;
